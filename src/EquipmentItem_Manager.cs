@@ -1,0 +1,7 @@
+public class EquipmentItem_Manager
+{
+    public EquipmentItem_Manager()
+    {
+        
+    }
+}

@@ -1,0 +1,11 @@
+using UnityEngine;
+using UnityEngine.SceneManagement;
+
+public class GoToShop : JAction
+{
+	public void Action()
+	{
+		// The scene name must match a scene in the build settings.
+		SceneManager.LoadScene ("UI_New_Shop");
+	}
+}

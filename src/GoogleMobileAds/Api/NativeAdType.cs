@@ -1,0 +1,13 @@
+namespace GoogleMobileAds.Api
+{
+    /// <summary>
+    /// NativeAd type.
+    /// </summary>
+    public enum NativeAdType
+    {
+        /// <summary>
+        /// NativeAd using Google's template rendering.
+        /// </summary>
+        CustomTemplate,
+    }
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public class JobLoader : MonoBehaviour
+{
+    void Awake()
+    {
+    }
+}

@@ -1,0 +1,36 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// Groups the equipped-slot views by weapon, armour and accessory; each slot keeps its own item
+/// type.
+/// </summary>
+public class Panel_Equiped_Item : MonoBehaviour
+{
+    [Header("Slot Weapon")]
+    public Slot_EquipedItem slotWeapon;
+
+    [Header("Slot Armor")]
+    public Slot_EquipedItem slotHelmet;
+    public Slot_EquipedItem slotArmor;
+    public Slot_EquipedItem slotBoots;
+    public Slot_EquipedItem slotHands;
+
+    [Header("Slot Accessory")]
+    public Slot_EquipedItem slotPendent;
+    public Slot_EquipedItem slotRing;
+
+    // Start is called before the first frame update
+    void Start()
+    {
+        UpdateEquipedItem();
+    }
+
+    /// <summary>
+    /// Only fetches the equipment manager so far; no slot is filled here.
+    /// </summary>
+    public void UpdateEquipedItem()
+    {
+        EquipmentItem_Manager equipment_Item_Manager = Player_Manager.instance.equipment_Item_Manager;
+    }
+}

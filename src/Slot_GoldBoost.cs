@@ -1,0 +1,74 @@
+using UnityEngine;
+using UnityEngine.UI;
+using Random = UnityEngine.Random;
+
+/// <summary>
+/// Shop slot for a one-time boost, tracked through the blade ownership methods by itemCode.
+/// </summary>
+public class Slot_GoldBoost : MonoBehaviour
+{
+    [Header("구매비용")]
+    public int priceCoin;
+    public int priceDiamond;
+    public int  priceSoulStone;
+    [Header("구매버튼")]
+    public Button btnBuy;
+    [Header("장착버튼")]
+    public Button btnEquip;
+    public Text textEquiped;
+    [Header("획득 아이템")]
+    public string itemCode = "GoldBoost";
+
+    /// <summary>
+    /// The buy listener is attached only while the boost is not owned.
+    /// </summary>
+    public void Start()
+    {
+        if(Player_Manager.instance.IsContainBlade(itemCode))
+        {
+            btnBuy.gameObject.SetActive(false);
+            UpdateText();
+        }
+        else
+        {
+            btnBuy.onClick.AddListener(BuyItem);
+        }
+    }
+    void UpdateText()
+    {
+        if(Player_Manager.instance.IsContainBlade(itemCode))
+        {
+            textEquiped.text = "보유중";
+            btnBuy.gameObject.SetActive(false);
+        }
+    }
+    /// <summary>
+    /// All three balances are checked before any Use call, so a failed check never takes part of
+    /// the price.
+    /// </summary>
+    void BuyItem()
+    {
+        Account_Manager account_Manager = Player_Manager.instance.account_Manager;
+        SFXManager.instance.PlayUIClicked();
+        if(!account_Manager.IsEnoughMoney(priceCoin))
+            {
+                
+                return;
+            }
+            if (!account_Manager.IsEnoughDiamond(priceDiamond))
+            {
+                return;
+            }
+            if (!account_Manager.IsEnoughSoulStone(priceSoulStone))
+            {
+                return;
+            }
+            account_Manager.UseMoney(priceCoin);
+            account_Manager.UseDiamond(priceDiamond);
+            account_Manager.UseSoulStone(priceSoulStone);
+            // UpdateText after the add marks the slot owned and hides the buy button.
+            Player_Manager.instance.AddBladeItem(new GoldBoost());
+
+            UpdateText();
+    }
+}
