@@ -23,7 +23,7 @@ public abstract class Effect_Prefab : MonoBehaviour
     /// Options are applied before activation so the first frame already shows the new size and
     /// speed.
     /// </summary>
-    public void ActiveEffect(float effectSize, float effectSpeed)
+    public void ActiveEffect(float effectSize = 1f, float effectSpeed = 1f)
     {
         this.effectSize = effectSize;
         this.effectSpeed = effectSpeed;
