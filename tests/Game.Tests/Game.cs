@@ -1,0 +1,35 @@
+using System;
+using System.IO;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>
+/// The game keeps static state for the life of the process, as on a phone: every test shares one
+/// booted game, and each sets up the state it needs.
+/// </summary>
+[CollectionDefinition("Game")]
+public class GameCollection : ICollectionFixture<GameFixture> { }
+
+public class GameFixture
+{
+    public static readonly string SaveFolder = Path.Combine(Path.GetTempPath(), "game-tests-" + Guid.NewGuid().ToString("N"));
+
+    public GameFixture()
+    {
+        Host.Start(SaveFolder);
+    }
+}
+
+public static class Play
+{
+    /// <summary>Runs the command lines as typed on standard input and returns what they printed.</summary>
+    public static string Run(params string[] lines)
+    {
+        var output = new StringWriter();
+        Host.Out = output;
+        foreach (string line in lines) Host.Execute(line);
+        Host.Out = Console.Out;
+        return output.ToString();
+    }
+}
