@@ -43,12 +43,13 @@ public static class Host
             Execute(line);
     }
 
-    /// <summary>Runs one command, then steps a frame.</summary>
+    /// <summary>Runs one command within a frame: after its Start phase, as Unity handles input.</summary>
     public static void Execute(string line)
     {
         string[] words = line.Trim().Split((char[])null, 3, StringSplitOptions.RemoveEmptyEntries);
         if (words.Length == 0) return;
         string arg = words.Length > 1 ? words[1] : null;
+        PlayerLoop.BeginFrame();
         try
         {
             switch (words[0])
@@ -57,6 +58,7 @@ public static class Host
                 case "goto": Goto(arg); break;
                 case "key": Key(arg); break;
                 case "send": Send(arg, words.Length > 2 ? words[2] : null); break;
+                case "slide": Slide(arg, words.Length > 2 ? words[2] : null); break;
                 case "wait": Wait(arg); break;
                 case "screen": Out.Write(Screen()); break;
                 default: Note("unknown command: " + words[0]); break;
@@ -111,6 +113,8 @@ public static class Host
         move.y = 0;
         if (move.sqrMagnitude > 0) player.moveVector = move.normalized;
         player.transform.position = go.transform.position;
+        // The joystick drives the player's motion: it arrives at rest, whatever pushed it before.
+        player.GetComponent<Rigidbody>().velocity = Vector3.zero;
     }
 
     static void Key(string name)
@@ -127,6 +131,17 @@ public static class Host
         else go.SendMessage(message);
     }
 
+    /// <summary>The finger's part on a slider: sets its value.</summary>
+    static void Slide(string name, string value)
+    {
+        var go = Find(name);
+        if (go == null) return;
+        var slider = go.GetComponent<Slider>();
+        if (slider == null) Note(name + " is not a slider");
+        else if (float.TryParse(value, NumberStyles.Float, CultureInfo.InvariantCulture, out float v)) slider.value = v;
+        else Note("slide: not a number: " + value);
+    }
+
     static void Wait(string seconds)
     {
         if (float.TryParse(seconds, NumberStyles.Float, CultureInfo.InvariantCulture, out float s)) PlayerLoop.Run(s);
@@ -136,6 +151,13 @@ public static class Host
     static GameObject Find(string name)
     {
         var go = name == null ? null : GameObject.Find(name);
+        // NAME#N: the N-th active object of that name, for the rows copied from one template.
+        int hash = go != null || name == null ? -1 : name.LastIndexOf('#');
+        if (hash > 0 && int.TryParse(name.Substring(hash + 1), out int n))
+        {
+            var all = Array.FindAll(UnityEngine.Object.FindObjectsOfType<Transform>(), t => t.name == name.Substring(0, hash));
+            if (n >= 1 && n <= all.Length) go = all[n - 1].gameObject;
+        }
         if (go == null) Note("no active object " + name);
         return go;
     }

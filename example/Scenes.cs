@@ -38,6 +38,14 @@ public static partial class Scenes
         {
             case "DataLoad": DataLoad(); break;
             case "UI_Town": UI_Town(); break;
+            case "UI_Skill": UI_Skill(); break;
+            case "Mine": Mine(); break;
+            case "UI_New_Shop": UI_New_Shop(); break;
+            case "UI_Inventory": case "UI_New_Equipment": UI_New_Equipment(); break;
+            case "Multi": Multi(); break;
+            case "LavaMaze_Scene": LavaMaze_Scene(); break;
+            case "UI_Stat": UI_Stat(); break;
+            case "Dungeon": Dungeon(); break;
             // Mine, Dungeon, UI_New_Shop, UI_Skill, UI_Stat, UI_Inventory, Multi (lobby) and
             // LavaMaze_Scene: one method each, as they come in.
         }
@@ -58,26 +66,40 @@ public static partial class Scenes
             typeof(JObject_Manager));
         Make<BGMManager>("BGMManager", null, null, typeof(AudioSource));
         Make<SFXManager>("SFXManager", null, null, typeof(AudioSource));
-        Make<ToolTip_Controller>("ToolTip_Controller", null,
-            t => Hidden(t.transform, "background", "tip_Dash", "tip_Stat", "tip_Mission", "tip_LearnSkill", "tip_ActiveSkill"));
+        // The shared background of the tips holds the button that closes them.
+        Make<ToolTip_Controller>("ToolTip_Controller", null, t => Make<CloseTip>("CloseTip",
+            Hidden(t.transform, "background", "tip_Dash", "tip_Stat", "tip_Mission", "tip_LearnSkill", "tip_ActiveSkill")[0].transform,
+            null, typeof(Button)));
         // The play HUD, hidden in town; the floor label is part of the controller.
         Make<UIControll_Manager>("UIControll_Manager", null, u =>
         {
             Hidden(u.transform, "controller", "timer", "missionAlert", "text_Money", "text_Gem");
             u.text_Floor = Make<Text>("text_Floor", u.transform.Find("controller"));
+            MineHud(u.transform.Find("controller"));
+            SkillHud(u.transform.Find("controller"));
+            u.transform.Find("timer").gameObject.AddComponent<DungeonTimer>();
         });
         Make<Town_Manager>("Town_Manager");
         Make<AdmobReward>("AdmobReward");
         // The result popup: its "Canvas" is hidden by UI_ResultManager.Start until a result shows.
         Make<UI_ResultManager>("UI_ResultManager", null,
-            r => r.resultPanel = Make<Result_Panel>("Result_Panel", Children(r.transform, "Canvas")[0].transform));
+            r => ResultButtons(r.resultPanel = Make<Result_Panel>("Result_Panel", Children(r.transform, "Canvas")[0].transform)));
         // The town menu (hidden in the mines): its panels, each with its close button inside.
         Make<TownController>("TownController", null, t =>
         {
             t.chooseMine = Panel(t.transform, "chooseMine", "btnClose_ChooseMine", out t.btnClose_ChooseMine);
+            MineList(t.chooseMine.transform);
+            Make<BtnGoldMineController>("BtnGoldMineController", t.chooseMine.transform, null, typeof(Button));
+            Make<BtnJewerlyMineController>("BtnJewerlyMineController", t.chooseMine.transform, null, typeof(Button));
+            DungeonEntry(t.chooseMine.transform);
             t.efficient = Panel(t.transform, "efficient", "btnClose_Efficientg", out t.btnClose_Efficientg);
-            t.efficient.AddComponent<Panel_EfficientController>();
+            // The panels' row prefabs, copied once per efficiency and per mission.
+            t.efficient.AddComponent<Panel_EfficientController>().slotEfficient = Resources.Load<GameObject>("UI/Prefab/SlotEfficient");
             t.mission = Panel(t.transform, "mission", "btnClose_Mission", out t.btnClose_Mission);
+            t.mission.AddComponent<PanelMissionController>().slotMission = Resources.Load<GameObject>("UI/Prefab/SlotMission");
+            // The town's button that shows while a mission waits to be claimed; it opens the missions.
+            t.successMissionWindow = Make<SuccessMissionWindow>("successMissionWindow", t.transform,
+                w => w.GetComponent<Button>().onClick.AddListener(t.ShowMission), typeof(Button));
             t.setting = Panel(t.transform, "setting", "btnClose_Setting", out t.btnClose_Setting);
             Make<BGMBar>("BGMBar", t.setting.transform, null, typeof(Slider));
             Make<SFXBar>("SFXBar", t.setting.transform, null, typeof(Slider));
@@ -107,6 +129,8 @@ public static partial class Scenes
         Make<TextDiamond>("TextDiamond", null, null, typeof(Text));
         foreach (var msg in new[] { "GoToShop", "GoToSkill", "GoToStat", "GoToInventory" })
             Make<Btn_OnClick_Trigger>(msg, null, b => b.msg = msg, typeof(Button));
+        Make<BtnLobby>("BtnLobby", null, null, typeof(Button));
+        Make<BtnLavaMine>("BtnLavaMine", null, null, typeof(Button));
         Make<CloseCheck>("CloseCheck", null, c =>
         {
             c.checkClose = Hidden(c.transform, "checkClose")[0];

@@ -8,12 +8,12 @@ using UnityEngine.UI;
 public class Btn_Attack : MonoBehaviour
 {
     /// <summary>
-    /// Set by the skills while they run; while it is on the blade spins at turbo speed.
+    /// Set by the skills as they switch on and off.
     /// </summary>
     public static bool spin = false;
 
     /// <summary>
-    /// True while the button is held down.
+    /// Read by the skills.
     /// </summary>
     public static bool buttonDown = false;
 
@@ -25,28 +25,8 @@ public class Btn_Attack : MonoBehaviour
         btn.onClick.AddListener(Attack);
     }
 
-    private void Update()
-    {
-        // Spin.boost is cleared after every use, so it is set again each frame while spinning.
-        if (spin)
-        {
-            Spin.boost = true;
-        }
-    }
-
     private void Attack()
     {
         Player_Manager.instance.GetCharacterController().MotionAttack();
-    }
-
-    // 버튼 누름, 뗌 (이벤트 트리거에 연결)
-    public void PointerDown()
-    {
-        buttonDown = true;
-    }
-
-    public void PointerUp()
-    {
-        buttonDown = false;
     }
 }

@@ -193,7 +193,7 @@ public class CharacterDataController : MonoBehaviour
     }
 
     /// <summary>
-    /// The mining log is counted up to the saved number, so each mission's progress follows, and
+    /// The mining log is set to the saved number, so each mission's progress follows, and
     /// completed missions are marked completed again without paying their efficiency twice.
     /// </summary>
     private void LoadMission()
@@ -207,10 +207,7 @@ public class CharacterDataController : MonoBehaviour
         {
             CharacterMissionInfo missionInfo = infoList[i];
 
-            for (int num = mission_Manager.GetMinningLog(missionInfo.oreName); num < missionInfo.minningNum; num++)
-            {
-                mission_Manager.AddMinningLog(missionInfo.oreName);
-            }
+            mission_Manager.SetMinningLog(missionInfo.oreName, missionInfo.minningNum);
 
             for (int j = 0; j < missionList.Count; j++)
             {
@@ -249,13 +246,30 @@ public class CharacterDataController : MonoBehaviour
     }
 
     /// <summary>
-    /// Deletes the save, so the next start begins from the defaults, and lets every tooltip show
-    /// again. The managers keep their current values, and the next SavaData writes them again.
+    /// Deletes the save and sets everything it holds back to a new game's values, as the managers
+    /// start: no stats, currencies, items, skills, missions or efficiency, and every tooltip shows
+    /// again. The volumes are settings and stay.
     /// </summary>
     public void InitData()
     {
         data = null;
         File.Delete(GetPath());
+
+        Player_Manager player = Player_Manager.instance;
+        player.statPoint_Manager = new StatPoint_Manager();
+        player.GetBladeItemList().Clear();
+        player.skill_Manager.InitSkill();
+
+        Account_Manager account_Manager = player.account_Manager;
+        account_Manager.SetMoney(0);
+        account_Manager.SetSoulStone(0);
+        account_Manager.SetGemStone(0);
+        account_Manager.SetDiamond(0);
+
+        // The missions register their ores' efficiency again.
+        World_Manager.instance.efficient_Manager.InitEfficient();
+        World_Manager.instance.mission_Manager = new Mission_Manager();
+
         ToolTip_Controller.instance.InitToolTipList();
         Debug.Log("Init CharacterData : " + GetPath());
     }

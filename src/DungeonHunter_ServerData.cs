@@ -82,5 +82,9 @@ public class DungeonHunter_ServerData: MonoBehaviour {
 
         Item_Manager.instance.RegisterItem(new GoldMineTicket());
         Item_Manager.instance.RegisterItem(new JewerlyMineTicket());
+
+        Item_Manager.instance.RegisterItem(new TestArmor1());
+        Item_Manager.instance.RegisterItem(new TestArmor2());
+        Item_Manager.instance.RegisterItem(new TestWeapon1());
     }
 }

@@ -10,6 +10,8 @@ public class Item_Manager
 
     private Dictionary<string, ItemBlade> itemMap = new Dictionary<string, ItemBlade>();
 
+    private Dictionary<string, Item> equipmentItemMap = new Dictionary<string, Item>();
+
     /// <summary>
     /// A code registered again keeps the first item and only logs.
     /// </summary>
@@ -33,6 +35,28 @@ public class Item_Manager
         if (itemMap.ContainsKey(itemCode))
         {
             return itemMap[itemCode];
+        }
+
+        return null;
+    }
+
+    /// <summary>
+    /// A box item, registered by its name (the code in CodeBook_Item) as the template it is made
+    /// from.
+    /// </summary>
+    public void RegisterItem(Item item)
+    {
+        equipmentItemMap[item.GetItemName()] = item;
+    }
+
+    /// <summary>
+    /// A new item made from the template registered under itemCode; null for an unknown code.
+    /// </summary>
+    public Item GenerateItem(string itemCode)
+    {
+        if (equipmentItemMap.ContainsKey(itemCode))
+        {
+            return equipmentItemMap[itemCode].GenerateItem();
         }
 
         return null;

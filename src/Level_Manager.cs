@@ -13,7 +13,7 @@ public class Level_Manager
 
     public Level_Manager()
     {
-
+        needExp = GetNeedExp(level);
     }
 
     public void SetInfo(int level , int exp)

@@ -2,8 +2,8 @@ using System.Collections.Generic;
 
 /// <summary>
 /// The mining log (how many of each ore were broken) and the missions built on it: six levels for
-/// every mission ore. Create it after the ore list is registered, since the missions are made from
-/// that list.
+/// every mission ore, each of which also gets its own efficiency. Create it after the ore list is
+/// registered and after the efficiency manager, since the missions are made from that list.
 /// </summary>
 public class Mission_Manager
 {
@@ -17,6 +17,7 @@ public class Mission_Manager
         List<string> oreList = OreManager.GetOreList();
         for (int i = 0; i < oreList.Count; i++)
         {
+            World_Manager.instance.efficient_Manager.AddEfficient(oreList[i]);
             for (int level = 1; level <= 6; level++)
             {
                 AddMission(new Mission(oreList[i], level));
@@ -53,6 +54,19 @@ public class Mission_Manager
         for (int i = 0; i < missionList.Count; i++)
         {
             missionList[i].UpdateMission(oreName, minningLog[oreName]);
+        }
+    }
+
+    /// <summary>
+    /// Sets the count, as the save data does, and passes it to every mission like AddMinningLog.
+    /// </summary>
+    public void SetMinningLog(string oreName, int num)
+    {
+        minningLog[oreName] = num;
+
+        for (int i = 0; i < missionList.Count; i++)
+        {
+            missionList[i].UpdateMission(oreName, num);
         }
     }
 

@@ -148,7 +148,7 @@ public class Ore : OnHitable, JObserver
             int efficient_rate = World_Manager.instance.efficient_Manager.GetEfficientOreRate(oreData.OreName)
                 + World_Manager.instance.efficient_Manager.GetEfficientMinningRate();
 
-            int increased_golds = oreData.Gold + (int)(oreData.Gold * efficient_rate * 0.01f);
+            int increased_golds = gainMoney + (int)(gainMoney * efficient_rate * 0.01f);
             DropMoney(increased_golds);
         }
     }
@@ -289,14 +289,15 @@ public class Ore : OnHitable, JObserver
     }
 
     /// <summary>
-    /// Returns the model and every drop this ore has spawned to the pool.
+    /// Returns the model and every drop of this ore still out (not yet picked up) to the pool.
     /// </summary>
     public void Reset()
     {
         hp.ResetValue();
         JObject_Manager.instance.ReturnObject(oreModel);
         for (int i = 0; i < dropItemList.Count; ++i)
-            JObject_Manager.instance.ReturnObject(dropItemList[i]);
+            if (dropItemList[i].activeSelf)
+                JObject_Manager.instance.ReturnObject(dropItemList[i]);
     }
 
     /// <summary>

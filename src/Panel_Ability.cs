@@ -28,5 +28,10 @@ public class Panel_Ability : MonoBehaviour
     }
 
    public void UpdatePanelAbility() {
+        Ability_Manager ability_Manager = Player_Manager.instance.ability_Manager;
+        text_StatDamage.text = ability_Manager.GetDamage().ToString();
+        text_DamageRate.text = Player_Manager.instance.statPoint_Manager.DamageRate.Value.ToString();
+        text_HP.text = ability_Manager.GetMaxMana().ToString();
+        text_MoveSpeed.text = ability_Manager.GetBoost().ToString();
     }
 }

@@ -27,10 +27,15 @@ public class Panel_Equiped_Item : MonoBehaviour
     }
 
     /// <summary>
-    /// Only fetches the equipment manager so far; no slot is filled here.
+    /// Each slot shows the equipped item of its own type, or stays empty.
     /// </summary>
     public void UpdateEquipedItem()
     {
         EquipmentItem_Manager equipment_Item_Manager = Player_Manager.instance.equipment_Item_Manager;
+        Slot_EquipedItem[] slots = { slotWeapon, slotHelmet, slotArmor, slotBoots, slotHands, slotPendent, slotRing };
+        for (int i = 0; i < slots.Length; i++)
+        {
+            slots[i].SetItem(equipment_Item_Manager.GetEquipedItem(slots[i].GetItemType()));
+        }
     }
 }

@@ -8,6 +8,7 @@ public class Panel_SelectedItem : MonoBehaviour
 {
     private Item selectedItem;
     private Item equipedItem;
+    private Reinforce_Manager reinforce_Manager = new Reinforce_Manager();
 
     [Header("Panel_ItemInfoDetail")]
     public Panel_ItemInfoDetail panel_EquipedItem;
@@ -27,6 +28,7 @@ public class Panel_SelectedItem : MonoBehaviour
     {
         btnClose.onClick.AddListener(() => ClosePanel());
         btnEquip.onClick.AddListener(() => EquipItem());
+        reinforce.onClick.AddListener(() => ReinforceItem());
     }
 
     /// <summary>
@@ -41,17 +43,20 @@ public class Panel_SelectedItem : MonoBehaviour
 
     public void SetItem(Item item)
     {
-        // The cast fails fast on a non-equipment item; the type value itself is not used.
+        // The cast fails fast on a non-equipment item; the equipped item of that type is shown
+        // beside it.
         int type = ((Equipment_Item) item).GetItemType();
         selectedItem = item;
+        equipedItem = Player_Manager.instance.equipment_Item_Manager.GetEquipedItem(type);
 
-        // equipedItem is never assigned here, so the left panel is always shown empty.
         panel_EquipedItem.SetItem(equipedItem);
         panel_SelectedItem.SetItem(selectedItem);
     }
 
     private void EquipItem()
     {
+        Player_Manager.instance.equipment_Item_Manager.EquipItem((Equipment_Item) selectedItem);
+
         // 선택한 아이템 옵션 슬롯 제거
         // 착용중인 아이템 옵션 슬롯 제거
         panel_SelectedItem.ReturnOptions();
@@ -67,6 +72,24 @@ public class Panel_SelectedItem : MonoBehaviour
 
         // 능력치 UI업데이트
 
+        GetEquipmentController().UpdateAll();
+    }
+
+    /// <summary>
+    /// Pays the upgrade price of an item that can still level up, then rolls; a success levels it
+    /// up. The views are rebuilt as after equipping.
+    /// </summary>
+    private void ReinforceItem()
+    {
+        Equipment_Item item = (Equipment_Item) selectedItem;
+        if (item.IsCanUpgrade() && Player_Manager.instance.account_Manager.UseMoney(item.GetCostUpgradePrice())
+            && reinforce_Manager.Reinforce(item))
+        {
+            reinforce_Manager.SuccessReinforce(item);
+        }
+        panel_SelectedItem.ReturnOptions();
+        panel_EquipedItem.ReturnOptions();
+        SetItem(selectedItem);
         GetEquipmentController().UpdateAll();
     }
 

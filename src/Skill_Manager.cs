@@ -91,6 +91,28 @@ public class Skill_Manager
         attackSkill.isSetted();
     }
 
+    /// <summary>
+    /// A new game's skills: every level back to 0 and none equipped.
+    /// </summary>
+    public void InitSkill()
+    {
+        for (int i = 0; i < skillList.Count; i++)
+        {
+            skillList[i].SetSkillLevel(0);
+        }
+
+        for (int i = 0; i < skillList_E.Count; i++)
+        {
+            skillList_E[i].SetSkillLevel(0);
+        }
+
+        if (attackSkill != null)
+        {
+            attackSkill.DeActivateSkill();
+            attackSkill = null;
+        }
+    }
+
     public bool IsSettedSkill(string skillName)
     {
         if (attackSkill == null)

@@ -42,7 +42,7 @@ public class Skill_StormBlade : NewSkill
 
     public override string GetSkillName()
     {
-        return "스톰블레이드";
+        return "블레이드스톰";
     }
 
     public override int GetUseEnergy()

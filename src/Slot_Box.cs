@@ -55,7 +55,9 @@ public class Slot_Box : MonoBehaviour
             return;
         }
 
-        
+        Item item = Item_Manager.instance.GenerateItem(box.GetRandomItem());
+        Player_Manager.instance.inventory_Manager.InsertItem(item);
+        GetShopController().ShowPanelBox(true, item);
     }
 
     private Shop_Controller GetShopController()

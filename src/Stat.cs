@@ -1,9 +1,7 @@
 using System.Collections.Generic;
-using UnityEngine;
 
 /// <summary>
-/// One stat level. Each level-up costs more than the last: the gold and gem costs are the base
-/// cost times the next level, so a base of 10 costs 10 at level 0 and 50 at level 4.
+/// One stat level. A level-up costs the base cost times the next level, in gold or in gem stones.
 /// </summary>
 public class Stat
 {
@@ -22,7 +20,7 @@ public class Stat
     }
 
     /// <summary>
-    /// Setting the level directly, as the save data does, does not notify observers.
+    /// Set directly by the save data, without notifying.
     /// </summary>
     public int Value
     {
@@ -41,7 +39,7 @@ public class Stat
     }
 
     /// <summary>
-    /// Pays the gold cost; with too little gold nothing changes, but observers are still notified.
+    /// Short of gold nothing changes; the observers are notified either way.
     /// </summary>
     public void StatLevelUP()
     {
@@ -53,9 +51,6 @@ public class Stat
         NotifyObservers();
     }
 
-    /// <summary>
-    /// Pays the gem cost; with too few gems nothing changes, but observers are still notified.
-    /// </summary>
     public void StatLevelUPGem()
     {
         if (Player_Manager.instance.account_Manager.UseGemStone(StatLevelUPCostGem()))
@@ -66,9 +61,6 @@ public class Stat
         NotifyObservers();
     }
 
-    /// <summary>
-    /// Free level, granted by items.
-    /// </summary>
     public void StateLevelUPNoCost()
     {
         value++;
@@ -76,21 +68,18 @@ public class Stat
         NotifyObservers();
     }
 
+    /// <summary>
+    /// Attaching notifies, as JResource does, so the new observer shows the level at once.
+    /// </summary>
     public void AttachObserver(JObserver observer)
     {
         observers.Add(observer);
-        // Attaching notifies every observer at once, so the new one shows the current level
-        // immediately.
         NotifyObservers();
     }
 
-    /// <summary>
-    /// The count is read once, so observers added during notification are not called this round.
-    /// </summary>
     public void NotifyObservers()
     {
-        int count = observers.Count;
-        for (int i = 0; i < count; i++)
+        for (int i = 0; i < observers.Count; i++)
         {
             observers[i].UpdateObserver();
         }

@@ -1,6 +1,5 @@
 /// <summary>
-/// The player's five stat levels. All start at level 0; Damage and ManaRefill are paid with gold,
-/// HP with gems, and DamageRate and Boost are raised by blade and boost items.
+/// The player's stat levels, all from 0. The costs are base gold and gem costs per level.
 /// </summary>
 public class StatPoint_Manager
 {
@@ -12,7 +11,6 @@ public class StatPoint_Manager
 
     public StatPoint_Manager()
     {
-        // Base gold cost, base gem cost.
         Damage = new Stat(10, 1);
         DamageRate = new Stat(100, 5);
         Boost = new Stat(100, 5);

@@ -212,14 +212,14 @@ public class TreasureBox : OnHitable, JObserver {
 	}
 
 	/// <summary>
-	/// Returns the box and any dropped pieces to the pool. dropItemList is not cleared, so a second
-	/// call returns the same objects again.
+	/// Returns the box and any dropped pieces still out (not yet picked up) to the pool.
 	/// </summary>
 	public void Reset () {
 		hp.ResetValue ();
 		JObject_Manager.instance.ReturnObject (boxModel);
 		for (int i = 0; i < dropItemList.Count; i++) {
-			JObject_Manager.instance.ReturnObject (dropItemList [i]);
+			if (dropItemList [i].activeSelf)
+				JObject_Manager.instance.ReturnObject (dropItemList [i]);
 		}
 	}
 

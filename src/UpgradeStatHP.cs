@@ -53,7 +53,9 @@ public class UpgradeStatHP : MonoBehaviour,JObserver
 
 	void UpgradeDamage()
 	{
-		stat.StatLevelUPGem ();
+		if (Player_Manager.instance.statPoint_Manager.Damage.Value >= conditionLevel) {
+			stat.StatLevelUPGem ();
+		}
 	}
 
 	public void UpdateObserver(){

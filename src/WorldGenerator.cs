@@ -206,6 +206,7 @@ public class WorldGenerator
 			potal.Reset();
 			potal.transform.rotation = Quaternion.Euler(0f, 0f, 0f);
 			JObject_Manager.instance.ReturnObject(potal.gameObject);
+			potal = null;
 		}
 		for (int i = 0; i < areaList.Count; i++)
 		{

@@ -42,6 +42,24 @@ namespace UnityEngine
         /// <summary>One frame: scene load, Start, Update, coroutines, physics, deferred destroys, time.</summary>
         public static void Step()
         {
+            BeginFrame();
+            foreach (var mb in Behaviours())
+                if (mb.m_Started && mb.enabled && !mb.m_Destroyed && mb.gameObject.activeInHierarchy)
+                    Engine.Call(mb, "Update");
+            Engine.ResumeCoroutines();
+            Physics.Step();
+            Engine.FlushDestroys();
+            Engine.time += frameDelta;
+            Engine.frameCount++;
+            Input.pressedThisFrame.Clear();
+        }
+
+        /// <summary>
+        /// The start of a frame: a pending scene load, then Start of the behaviours that have not
+        /// started. The host handles input after it, as Unity does; Step begins with it.
+        /// </summary>
+        public static void BeginFrame()
+        {
             SceneManager.ApplyPending();
             for (int pass = 0; pass < 10; pass++)
             {
@@ -54,15 +72,6 @@ namespace UnityEngine
                     }
                 if (!any) break;
             }
-            foreach (var mb in Behaviours())
-                if (mb.m_Started && mb.enabled && !mb.m_Destroyed && mb.gameObject.activeInHierarchy)
-                    Engine.Call(mb, "Update");
-            Engine.ResumeCoroutines();
-            Physics.Step();
-            Engine.FlushDestroys();
-            Engine.time += frameDelta;
-            Engine.frameCount++;
-            Input.pressedThisFrame.Clear();
         }
 
         /// <summary>Steps frames until that much time passed (stops early if quitRequested).</summary>

@@ -118,11 +118,21 @@ namespace UnityEngine
             for (var t = comp.GetType(); t != null; t = t.BaseType)
             {
                 var f = t.GetField(member, all | BindingFlags.DeclaredOnly);
-                if (f != null) { f.SetValue(comp, FromJson(value, f.FieldType)); return; }
+                if (f != null) { f.SetValue(comp, Reference(go, value, f.FieldType) ?? FromJson(value, f.FieldType)); return; }
                 var p = t.GetProperty(member, all | BindingFlags.DeclaredOnly);
                 if (p != null && p.CanWrite) { p.SetValue(comp, FromJson(value, p.PropertyType)); return; }
             }
             Console.Error.WriteLine("prefabs.json: no member " + key + " on " + go.name);
+        }
+
+        /// <summary>A reference set in the inspector: a string for an Object field is the path, from the prefab's root, of an object listed before it (its component of the field's type).</summary>
+        static Object Reference(GameObject go, JsonElement v, Type t)
+        {
+            if (v.ValueKind != JsonValueKind.String || !typeof(Object).IsAssignableFrom(t)) return null;
+            var root = go.transform;
+            while (root.m_Parent != null) root = root.m_Parent;
+            var target = root.Find(v.GetString());
+            return t == typeof(GameObject) ? target.gameObject : (Object)target.GetComponent(t);
         }
 
         static object FromJson(JsonElement v, Type t)

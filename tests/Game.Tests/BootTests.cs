@@ -7,6 +7,7 @@ public class BootTests
     [Fact]
     public void BootReachesTheTownWithTheAccountLabels()
     {
+        Play.ToTown();
         Player_Manager.instance.account_Manager.SetMoney(1234567);
         string screen = Play.Run("screen");
         Assert.Equal("UI_Town", UnityEngine.SceneManagement.SceneManager.GetActiveScene().name);
@@ -48,6 +49,7 @@ public class BootTests
     public void SpendingRefusesShortBalanceAndRefreshesTheLabel()
     {
         Account_Manager account = Player_Manager.instance.account_Manager;
+        Play.ToTown();
         account.SetMoney(500);
         Assert.False(account.UseMoney(501));
         Assert.True(account.UseMoney(200));

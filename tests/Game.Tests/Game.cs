@@ -17,12 +17,21 @@ public class GameFixture
 
     public GameFixture()
     {
+        // The same draws on every run, so a test's outcome does not hang on chance.
+        UnityEngine.Random.InitState(1);
         Host.Start(SaveFolder);
     }
 }
 
 public static class Play
 {
+    /// <summary>Goes back to the town as the game does ("GoToTown"), and lets it load.</summary>
+    public static void ToTown()
+    {
+        JEventHandler.HandleEvent("GoToTown");
+        Run("wait 0.2");
+    }
+
     /// <summary>Runs the command lines as typed on standard input and returns what they printed.</summary>
     public static string Run(params string[] lines)
     {
