@@ -8,8 +8,8 @@ public class DungeonTests
     /// <summary>The town with the mine list open and the dungeon floor picker at floor.</summary>
     static void Ticket(int floor)
     {
-        JEventHandler.HandleEvent("GoToTown");
-        Play.Run("wait 0.5", "click btnOpen_ChooseMine", "wait 0.1");
+        Play.ToTown();
+        Play.Run("click btnOpen_ChooseMine", "wait 0.1");
         var ticket = Object.FindObjectsOfType<EnterDugeonTicket>()[0];
         while (ticket.GetPresentFloor() > floor) Play.Run("click btnDungeonBefore");
         while (ticket.GetPresentFloor() < floor) Play.Run("click btnDungeonNext");

@@ -29,7 +29,7 @@ public static class Play
     public static void ToTown()
     {
         JEventHandler.HandleEvent("GoToTown");
-        Run("wait 0.2");
+        Run("wait 0.5");
     }
 
     /// <summary>Runs the command lines as typed on standard input and returns what they printed.</summary>

@@ -7,12 +7,6 @@ public class SaveTests
 {
     static string SaveFile => Path.Combine(Application.persistentDataPath, "CharacterData.json");
 
-    static void ToTown()
-    {
-        JEventHandler.HandleEvent("GoToTown");
-        Play.Run("wait 0.3");
-    }
-
     static string Clear()
     {
         return Play.Run("click btnOpen_Setting", "click BtnClear", "click btnClose_Setting", "screen");
@@ -25,7 +19,7 @@ public class SaveTests
     [Fact]
     public void GoToTownSavesAndTheNextStartLoadsEverything()
     {
-        ToTown();
+        Play.ToTown();
         Clear();
         Player_Manager player = Player_Manager.instance;
         player.statPoint_Manager.Damage.Value = 3;
@@ -39,7 +33,7 @@ public class SaveTests
         BGMManager.instance.SetVolume(0.3f);
         for (int i = 0; i < 40; i++) World_Manager.instance.mission_Manager.AddMinningLog("석탄");
         World_Manager.instance.mission_Manager.GetMissionList().Find(m => m.oreName == "석탄" && m.level == 1).MissionComplete();
-        ToTown();
+        Play.ToTown();
         string saved = File.ReadAllText(SaveFile);
         Clear();
         Assert.Equal(0, player.statPoint_Manager.Damage.Value);
@@ -73,11 +67,11 @@ public class SaveTests
     [Fact]
     public void LoadingTwiceSetsTheSameLevelsAndCounts()
     {
-        ToTown();
+        Play.ToTown();
         Clear();
         for (int i = 0; i < 30; i++) World_Manager.instance.mission_Manager.AddMinningLog("돌");
         World_Manager.instance.efficient_Manager.LevelUPEfficient("all", 2);
-        ToTown();
+        Play.ToTown();
         CharacterDataController.instance.LoadData();
         CharacterDataController.instance.LoadData();
         Mission_Manager missions = World_Manager.instance.mission_Manager;
@@ -93,7 +87,7 @@ public class SaveTests
     [Fact]
     public void BtnClearResetsTheSaveAndShowsFreshValues()
     {
-        ToTown();
+        Play.ToTown();
         Player_Manager player = Player_Manager.instance;
         player.account_Manager.SetMoney(900);
         player.statPoint_Manager.ManaRefill.Value = 4;
@@ -102,7 +96,7 @@ public class SaveTests
         World_Manager.instance.mission_Manager.AddMinningLog("돌");
         World_Manager.instance.efficient_Manager.LevelUPEfficient("all", 1);
         ToolTip_Controller.instance.tip_Dash.showTip = false;
-        ToTown();
+        Play.ToTown();
 
         string screen = Clear();
 

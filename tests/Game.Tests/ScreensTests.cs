@@ -5,20 +5,14 @@ using Xunit;
 [Collection("Game")]
 public class ScreensTests
 {
-    static void ToTown()
-    {
-        JEventHandler.HandleEvent("GoToTown");
-        Play.Run("wait 0.3");
-    }
-
     [Fact]
     public void SettingBarsMoveTheVolumesWhichAreSaved()
     {
-        ToTown();
+        Play.ToTown();
         Play.Run("click btnOpen_Setting", "slide BGMBar 0.25", "slide SFXBar 0.5", "wait 0.1", "click btnClose_Setting");
         Assert.Equal(0.25f, BGMManager.instance.GetVolume());
         Assert.Equal(0.5f, SFXManager.instance.GetVolume());
-        ToTown();
+        Play.ToTown();
         Assert.Equal(0.25f, CharacterDataController.data.GetVolumeBgm());
         Assert.Equal(0.5f, CharacterDataController.data.GetVolumeSFX());
     }
@@ -29,7 +23,7 @@ public class ScreensTests
     [Fact]
     public void DashTipShowsOnceOnEnteringAMine()
     {
-        ToTown();
+        Play.ToTown();
         ToolTipObject tip = ToolTip_Controller.instance.tip_Dash;
         tip.showTip = true;
         Player_Manager.instance.account_Manager.SetMoney(100000);
@@ -38,16 +32,16 @@ public class ScreensTests
         Play.Run("click CloseTip");
         Assert.False(tip.gameObject.activeSelf);
         Assert.False(ToolTip_Controller.instance.background.activeSelf);
-        ToTown();
+        Play.ToTown();
         Play.Run("click btnOpen_ChooseMine", "click Nomal_btnEnter", "wait 0.5");
         Assert.False(tip.gameObject.activeSelf);
-        ToTown();
+        Play.ToTown();
     }
 
     [Fact]
     public void EscapeTogglesTheQuitCheckAndExitGameQuits()
     {
-        ToTown();
+        Play.ToTown();
         GameObject check = GameObject.Find("CloseCheck").GetComponent<CloseCheck>().checkClose;
         try
         {
@@ -73,7 +67,7 @@ public class ScreensTests
     [Fact]
     public void LobbyRingPullsFightersIntoThePlayer()
     {
-        ToTown();
+        Play.ToTown();
         Play.Run("click BtnLobby", "wait 0.1");
         Assert.Equal("Multi", SceneManager.GetActiveScene().name);
         Assert.True(Player_Manager.instance.goCenter);
@@ -82,7 +76,7 @@ public class ScreensTests
         Play.Run("wait 2");
         Assert.True(fighter.GetValue() < 100);
         Assert.True(fighter.GetComponent<Rigidbody>().velocity.x > 0);
-        ToTown();
+        Play.ToTown();
         Assert.False(Player_Manager.instance.goCenter);
     }
 
@@ -93,7 +87,7 @@ public class ScreensTests
     [Fact]
     public void LavaMazeZonePlacesOreOfTheChosenMineAndTheWayBackWaits()
     {
-        ToTown();
+        Play.ToTown();
         World_Manager.instance.worldGenerator.SetWorldData(new BronzMineLevel1());
         Play.Run("click BtnLavaMine", "wait 0.1", "goto Wall15", "wait 0.1");
         foreach (Transform place in GameObject.Find("Wall15").transform)

@@ -89,8 +89,8 @@ public class ShopTests
         Assert.Contains("Slot_GoldMineTicket.btnBuyText: 3,000,000", Play.Run("screen"));
         Assert.Contains("TextMoney: 500,000", Play.Run("click Slot_GoldMineTicket.btnBuy", "screen"));
         Assert.True(Player_Manager.instance.IsContainBlade("GoldMineTicket"));
-        JEventHandler.HandleEvent("GoToTown");
-        Play.Run("wait 0.5", "click btnOpen_ChooseMine", "wait 0.1");
+        Play.ToTown();
+        Play.Run("click btnOpen_ChooseMine", "wait 0.1");
         Assert.True(GameObject.Find("Gold_nextFloor").GetComponent<Button>().interactable);
         Assert.False(GameObject.Find("Jewerly_nextFloor").GetComponent<Button>().interactable);
         Play.Run("click btnClose_ChooseMine");

@@ -17,8 +17,7 @@ public class SkillTests : System.IDisposable
     /// <summary>Damage stat, gems and mana for the test, every skill back to level 0, in the town.</summary>
     static void Setup(int damage, int gems)
     {
-        JEventHandler.HandleEvent("GoToTown");
-        Play.Run("wait 0.3");
+        Play.ToTown();
         P.skill_Manager.InitSkill();
         P.statPoint_Manager.Damage.Value = damage;
         P.statPoint_Manager.HP.Value = 600;

@@ -14,8 +14,7 @@ public class StatTests : System.IDisposable
     {
         Stats.DamageRate.Value = 0;
         Stats.Boost.Value = 0;
-        JEventHandler.HandleEvent("GoToTown");
-        Play.Run("wait 0.5");
+        Play.ToTown();
     }
 
     static void EnterStat(int damage, long money, long gems)
