@@ -17,16 +17,30 @@ public static partial class Scenes
 
     /// <summary>
     /// The mine list in the town menu: the three mine slots (their children named after their
-    /// fields, prefixed with the mine, since the host finds objects by name), the free test
-    /// entries and the mode buttons.
+    /// fields, prefixed with the mine, since the host finds objects by name), the free test entry
+    /// and the mode buttons.
     /// </summary>
     static void MineList(Transform chooseMine)
     {
         Prefix(Make<Slot_NomalMine>("Slot_NomalMine", chooseMine), "Nomal_");
-        Prefix(Make<Slot_GoldMine>("Slot_GoldMine", chooseMine), "Gold_");
-        Prefix(Make<Slot_JewerlyMine>("Slot_JewerlyMine", chooseMine), "Jewerly_");
-        foreach (var type in new[] { typeof(BtnSetIronMine), typeof(BtnSetSilverMine), typeof(BtnSetGoldMine), typeof(BtnPhase), typeof(BtnNomal) })
+        Prefix(Make<Slot_GoldMine>("Slot_GoldMine", chooseMine,
+            s => s.panelTicket = TicketPanel(s.transform, "Gold_", out s.btnBuyTicket, out s.textTicketPrice)), "Gold_");
+        Prefix(Make<Slot_JewerlyMine>("Slot_JewerlyMine", chooseMine,
+            s => s.panelTicket = TicketPanel(s.transform, "Jewerly_", out s.btnBuyTicket, out s.textTicketPrice)), "Jewerly_");
+        foreach (var type in new[] { typeof(BtnSetIronMine), typeof(BtnPhase), typeof(BtnNomal) })
             Make<Button>(type.Name, chooseMine, null, type);
+    }
+
+    /// <summary>
+    /// A mine slot's ticket panel, shown until the ticket is owned, with the buy button and the
+    /// price inside it.
+    /// </summary>
+    static GameObject TicketPanel(Transform slot, string prefix, out Button buy, out Text price)
+    {
+        var panel = Children(slot, "panelTicket")[0];
+        buy = Make<Button>(prefix + "btnBuyTicket", panel.transform);
+        price = Make<Text>(prefix + "textTicketPrice", panel.transform);
+        return panel;
     }
 
     static void Prefix(Component slot, string prefix)

@@ -6,8 +6,8 @@ public static partial class Scenes
 {
     /// <summary>
     /// The shop ("Shop", found by the box slots): the account labels, the tab panels (blades and
-    /// boosts, diamonds, soul stones, boxes), the mine tickets beside the tabs, the hidden box-open
-    /// panel and the way back to the town.
+    /// boosts, diamonds, soul stones, boxes), the mine tickets beside the tabs (each with the button
+    /// that enters its mine), the hidden box-open panel and the way back to the town.
     /// </summary>
     public static void UI_New_Shop()
     {
@@ -29,12 +29,23 @@ public static partial class Scenes
             foreach (var box in new[] { "BoxTier1", "BoxTier2", "BoxTier3", "BoxRing" })
                 Slot<Slot_Box>(panels[3].transform, b => { b.priceCoin = 50000; b.boxName = box; }, "Slot_" + box);
             for (int i = 1; i < panels.Length; i++) panels[i].SetActive(false);
-            Slot<Slot_GoldMineTicket>(s.transform, t => { t.priceCoin = 3000000; t.level_condition = 10; });
-            Slot<Slot_JewerlyMineTicket>(s.transform, t => { t.priceCoin = 10000000; t.level_condition = 30; });
+            Slot<Slot_GoldMineTicket>(s.transform, t => { t.priceCoin = 3000000; t.level_condition = 10; t.btnEnter = EnterButton<BtnSetSilverMine>(t.transform); });
+            Slot<Slot_JewerlyMineTicket>(s.transform, t => { t.priceCoin = 10000000; t.level_condition = 30; t.btnEnter = EnterButton<BtnSetGoldMine>(t.transform); });
             s.panel_BoxOpen = Make<Panel_BoxOpen>("panel_BoxOpen", s.transform);
             s.panel_BoxOpen.gameObject.SetActive(false);
         });
         Make<Btn_OnClick_Trigger>("GoToTown", null, b => b.msg = "GoToTown", typeof(Button));
+    }
+
+    /// <summary>
+    /// A mine ticket's button that enters its mine, shut until the ticket is owned at the Damage
+    /// level that the slot asks.
+    /// </summary>
+    static Button EnterButton<T>(Transform slot) where T : JBtnAction
+    {
+        var button = Make<T>("btnEnter", slot, null, typeof(Button)).GetComponent<Button>();
+        button.interactable = false;
+        return button;
     }
 
     /// <summary>The four account labels, linked to the account in their Awake.</summary>

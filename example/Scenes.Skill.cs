@@ -22,11 +22,13 @@ public static partial class Scenes
     }
 
     /// <summary>
-    /// The play controller's attack button and MP bar, and the refiller that runs while it shows.
+    /// The play controller's attack and dash buttons and MP bar, and the refiller that runs while it
+    /// shows. The dash button's click goes to the player, as its inspector's OnClick would.
     /// </summary>
     static void SkillHud(Transform controller)
     {
         Make<Btn_Attack>("Btn_Attack", controller, null, typeof(Button));
+        Make<Button>("Btn_Dash", controller, b => b.onClick.AddListener(() => Player_Manager.instance.Action_Dash()));
         Make<MP_Bar>("MP_Bar", controller, null, typeof(Slider), typeof(EnergyRefiller));
     }
 }

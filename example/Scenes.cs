@@ -22,13 +22,17 @@ public static partial class Scenes
     static bool registered;
 
     /// <summary>
-    /// Sets the build's scene list and composes each scene as it loads. Once per process.
+    /// Sets the build's scene list and layers, and composes each scene as it loads. Once per process.
     /// </summary>
     public static void Register()
     {
         if (registered) return;
         registered = true;
         PlayerLoop.buildScenes = Build;
+        // The project's layer collision matrix: the skill shots (layer 18) meet only the ores and
+        // boxes (layer 9).
+        for (int layer = 0; layer < 32; layer++)
+            if (layer != 9) Physics.IgnoreLayerCollision(18, layer);
         SceneManager.sceneLoaded += Compose;
     }
 
@@ -89,8 +93,6 @@ public static partial class Scenes
         {
             t.chooseMine = Panel(t.transform, "chooseMine", "btnClose_ChooseMine", out t.btnClose_ChooseMine);
             MineList(t.chooseMine.transform);
-            Make<BtnGoldMineController>("BtnGoldMineController", t.chooseMine.transform, null, typeof(Button));
-            Make<BtnJewerlyMineController>("BtnJewerlyMineController", t.chooseMine.transform, null, typeof(Button));
             DungeonEntry(t.chooseMine.transform);
             t.efficient = Panel(t.transform, "efficient", "btnClose_Efficientg", out t.btnClose_Efficientg);
             // The panels' row prefabs, copied once per efficiency and per mission.
@@ -119,14 +121,14 @@ public static partial class Scenes
 
     /// <summary>
     /// The town, around the kept town menu: the account labels, the buttons to the other scenes,
-    /// and the quit dialog opened with Escape.
+    /// the buttons that enter the gold and jewel mines (open while their ticket is owned, which
+    /// each town load checks), and the quit dialog opened with Escape.
     /// </summary>
     public static void UI_Town()
     {
-        Make<TextMoney>("TextMoney", null, null, typeof(Text));
-        Make<TextGemStone>("TextGemStone", null, null, typeof(Text));
-        Make<TextSoulStone>("TextSoulStone", null, null, typeof(Text));
-        Make<TextDiamond>("TextDiamond", null, null, typeof(Text));
+        AccountLabels();
+        Make<BtnGoldMineController>("BtnGoldMineController", null, null, typeof(Button), typeof(BtnSetSilverMine));
+        Make<BtnJewerlyMineController>("BtnJewerlyMineController", null, null, typeof(Button), typeof(BtnSetGoldMine));
         foreach (var msg in new[] { "GoToShop", "GoToSkill", "GoToStat", "GoToInventory" })
             Make<Btn_OnClick_Trigger>(msg, null, b => b.msg = msg, typeof(Button));
         Make<BtnLobby>("BtnLobby", null, null, typeof(Button));

@@ -47,8 +47,19 @@ public class Panel_Stat : MonoBehaviour
 
     // Start is called before the first frame update
     public void Start() {
+        btn_Damage.onClick.AddListener(UpDamage);
+    }
+
+    /// <summary>
+    /// Levels Damage with gold; short of gold nothing changes.
+    /// </summary>
+    private void UpDamage() {
+        Player_Manager.instance.statPoint_Manager.Damage.StatLevelUP();
+        UpdateSP();
     }
 
     public void UpdateSP() {
+        text_Damage.text = "Lv." + Player_Manager.instance.statPoint_Manager.Damage.Value;
+        uI_StatManager.UpdateAbility();
     }
 }

@@ -314,17 +314,24 @@ public class Player_Manager : MonoBehaviour
     /// <summary>
     /// Hits an ore attackCount times, 0.1 s apart, each for the stat damage times damageRate
     /// percent, knocks the player back by knockBackRate percent of a contact's push and shows
-    /// effectCode at the contact point. Contacts with anything that is not an ore are ignored.
+    /// effectCode at the contact point. A part of the golem hands the damage to the golem; contacts
+    /// with anything else that is not an ore are ignored.
     /// </summary>
     public void AttackCollision(Collision collision, int damageRate, int knockBackRate, string effectCode, int attackCount)
     {
+        int damage = (int)(ability_Manager.GetStatDamage() * damageRate * 0.01f);
+        // The golem's body and hands hit as the golem, whose rigidbody carries them.
+        GolemController golem = collision.gameObject.GetComponent<GolemController>();
+        if (golem != null)
+        {
+            golem.OnHit(damage);
+        }
         if (!collision.collider.CompareTag("Ore"))
         {
             return;
         }
 
         OnHitable ore = collision.collider.GetComponent<OnHitable>();
-        int damage = (int)(ability_Manager.GetStatDamage() * damageRate * 0.01f);
         StartCoroutine(Hit(ore, damage, attackCount));
 
         // 10 is the push a plain contact gives, as an enemy contact does.

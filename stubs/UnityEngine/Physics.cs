@@ -96,6 +96,11 @@ namespace UnityEngine
             }
         }
 
+        // the layer collision matrix: pairs of layers whose colliders pass through each other
+        static readonly bool[,] ignoredLayers = new bool[32, 32];
+
+        public static void IgnoreLayerCollision(int layer1, int layer2, bool ignore = true) => ignoredLayers[layer1, layer2] = ignoredLayers[layer2, layer1] = ignore;
+
         public static Collider[] OverlapSphere(Vector3 position, float radius)
         {
             var result = new List<Collider>();
@@ -147,6 +152,7 @@ namespace UnityEngine
                 for (int j = 0; j < n; j++)
                 {
                     if (j == i || (bodies[j] != null && j < i) || bodies[i] == bodies[j]) continue;
+                    if (ignoredLayers[cols[i].gameObject.layer, cols[j].gameObject.layer]) continue;
                     float r = radii[i] + radii[j];
                     if ((centers[i] - centers[j]).sqrMagnitude > r * r) continue;
                     Collider a = cols[Math.Min(i, j)], b = cols[Math.Max(i, j)];

@@ -152,6 +152,25 @@ public class DungeonTests
     }
 
     [Fact]
+    public void PlayersHitsShowOnTheGolemUntilItDies()
+    {
+        GolemController golem = Enter(1);
+        Player_Manager.instance.statPoint_Manager.Damage.Value = 60;
+        string screen = Play.Run("goto frontBody", "wait 0.1", "screen");
+        int hp = (int)golem.GetComponent<JResource_Layer>().GetValue();
+        Assert.True(hp < 1000);
+        Assert.Contains("text: " + (1000 - hp) + "\n", screen);
+        for (int i = 0; i < 20 && golem.bodyCollider.enabled; i++)
+        {
+            Stop();
+            Play.Run("goto Golem", "goto frontBody", "wait 0.1");
+        }
+        Assert.IsType<GolemStateDeath>(golem.golemState);
+        Stop();
+        Player_Manager.instance.statPoint_Manager.Damage.Value = 0;
+    }
+
+    [Fact]
     public void GolemHpDrivesStunWideAttackJumpAndDeath()
     {
         GolemController golem = Enter(1);

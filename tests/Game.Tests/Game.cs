@@ -41,4 +41,15 @@ public static class Play
         Host.Out = Console.Out;
         return output.ToString();
     }
+
+    /// <summary>Runs the command lines and returns the errors the game logged meanwhile.</summary>
+    public static string Errors(params string[] lines)
+    {
+        var errors = new StringWriter();
+        TextWriter was = Console.Error;
+        Console.SetError(errors);
+        try { Run(lines); }
+        finally { Console.SetError(was); }
+        return errors.ToString();
+    }
 }

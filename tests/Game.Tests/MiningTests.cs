@@ -37,6 +37,23 @@ public class MiningTests
     }
 
     [Fact]
+    public void DashButtonPushesThePlayerFartherWithAHigherBoost()
+    {
+        float Dash(int boost)
+        {
+            EnterMine();
+            Player_Manager.instance.statPoint_Manager.Boost.Value = boost;
+            Vector3 from = Player_Manager.instance.transform.position;
+            Play.Run("click Btn_Dash", "wait 0.5");
+            return Vector3.Distance(from, Player_Manager.instance.transform.position);
+        }
+        float plain = Dash(0);
+        Assert.True(plain > 0);
+        Assert.True(Dash(10) > plain);
+        Player_Manager.instance.statPoint_Manager.Boost.Value = 0;
+    }
+
+    [Fact]
     public void MineSlotStepsTheFloorChargesTheFeeAndEnters()
     {
         EnterMine();
@@ -66,7 +83,22 @@ public class MiningTests
             Assert.Equal(0, Player_Manager.instance.account_Manager.GetMoney());
         }
         Assert.True(next.interactable);
+        long money = Player_Manager.instance.account_Manager.GetMoney();
+        Assert.Contains("(no active object Gold_btnBuyTicket)", Play.Run("click Gold_btnBuyTicket"));
+        Assert.Equal(money, Player_Manager.instance.account_Manager.GetMoney());
         Assert.Contains("text_Floor: 황금 광산 지하 1층", Play.Run("click Gold_btnEnter", "wait 0.5", "screen"));
+    }
+
+    [Fact]
+    public void TownEntersTheJewelMineOnlyWithItsTicket()
+    {
+        Player_Manager.instance.GetBladeItemList().RemoveAll(i => i.ItemCode == "JewerlyMineTicket");
+        Play.ToTown();
+        Assert.Contains("(BtnJewerlyMineController is not interactable)", Play.Run("click BtnJewerlyMineController"));
+        Assert.Null(GameObject.Find("BtnSetGoldMine"));
+        Player_Manager.instance.AddBladeItem(new JewerlyMineTicket());
+        Play.ToTown();
+        Assert.Contains("text_Floor: 보석 광산 지하 1층", Play.Run("click BtnJewerlyMineController", "wait 0.5", "screen"));
     }
 
     [Fact]

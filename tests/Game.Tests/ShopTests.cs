@@ -95,4 +95,19 @@ public class ShopTests
         Assert.False(GameObject.Find("Jewerly_nextFloor").GetComponent<Button>().interactable);
         Play.Run("click btnClose_ChooseMine");
     }
+
+    [Fact]
+    public void OwnedTicketEntersItsMineFromTheLevelItAsks()
+    {
+        Player_Manager.instance.statPoint_Manager.Damage.Value = 9;
+        OpenShop(0, 0, 0, "GoldMineTicket");
+        Assert.Contains("(Slot_GoldMineTicket.btnEnter is not interactable)", Play.Run("click Slot_GoldMineTicket.btnEnter"));
+        Player_Manager.instance.AddBladeItem(new GoldMineTicket());
+        OpenShop(0, 0, 0);
+        Assert.Contains("Slot_GoldMineTicket.btnEnterText: 입장불가", Play.Run("click Slot_GoldMineTicket.btnEnter", "screen"));
+        Player_Manager.instance.statPoint_Manager.Damage.Value = 10;
+        OpenShop(0, 0, 0);
+        Assert.Contains("text_Floor: 황금 광산 지하 1층", Play.Run("click Slot_GoldMineTicket.btnEnter", "wait 0.5", "screen"));
+        Player_Manager.instance.statPoint_Manager.Damage.Value = 0;
+    }
 }

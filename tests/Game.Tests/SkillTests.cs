@@ -115,7 +115,7 @@ public class SkillTests : System.IDisposable
         Ore ore = AnOre();
         P.transform.position = ore.transform.position - new Vector3(distance, 0, 0);
         P.moveVector = Vector3.right;
-        Play.Run("click Btn_Attack", "wait 0.6");
+        Assert.Equal("", Play.Errors("click Btn_Attack", "wait 0.6"));
         Assert.Equal(0, ore.hp.GetValue());
         Assert.True(P.ability_Manager.GetMana() < P.ability_Manager.GetMaxMana());
         if (skill is Skill_Storm) return;
@@ -132,6 +132,16 @@ public class SkillTests : System.IDisposable
         Assert.False(Btn_Attack.spin);
         Assert.Equal(0, EnergyRefiller.useMana);
         Assert.Equal(100, P.ability_Manager.GetMana());
+    }
+
+    [Fact]
+    public void DyingWithAToggledSkillOnLeavesNoDrainForTheNextRun()
+    {
+        Assert.IsType<Skill_StormBlade>(LearnAndEnterMine(false, 6));
+        Play.Run("click Btn_Attack", "wait 0.1", "click Die", "wait 0.1");
+        Play.ToTown();
+        Play.Run("click btnOpen_ChooseMine", "click Nomal_btnEnter", "wait 2");
+        Assert.Equal(P.ability_Manager.GetMaxMana(), P.ability_Manager.GetMana());
     }
 
     [Fact]

@@ -29,6 +29,20 @@ public class StatTests : System.IDisposable
     }
 
     [Fact]
+    public void DamageRowLevelsDamageWithGoldAndShowsTheNewDamage()
+    {
+        EnterStat(0, 15, 0);
+        Assert.Contains("text_Damage: Lv.0", Play.Run("screen"));
+        string screen = Play.Run("click btn_Damage", "screen");
+        Assert.Contains("text_Damage: Lv.1", screen);
+        Assert.Contains("text_StatDamage: 4\n", screen);
+        Assert.Equal(5, Account.GetMoney());
+        Play.Run("click btn_Damage");
+        Assert.Equal(1, Stats.Damage.Value);
+        Assert.Equal(5, Account.GetMoney());
+    }
+
+    [Fact]
     public void UpgradePanelsStayLockedBelowDamage30ThenPayAndRaise()
     {
         EnterStat(29, 1000, 100);
