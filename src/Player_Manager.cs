@@ -319,15 +319,17 @@ public class Player_Manager : MonoBehaviour
     /// </summary>
     public void AttackCollision(Collision collision, int damageRate, int knockBackRate, string effectCode, int attackCount)
     {
-        int damage = (int)(ability_Manager.GetStatDamage() * damageRate * 0.01f);
         // The golem's body and hands hit as the golem, whose rigidbody carries them.
         GolemController golem = collision.gameObject.GetComponent<GolemController>();
+        if (golem == null && !collision.collider.CompareTag("Ore"))
+        {
+            return;
+        }
+
+        int damage = (int)(ability_Manager.GetStatDamage() * damageRate * 0.01f);
         if (golem != null)
         {
             golem.OnHit(damage);
-        }
-        if (!collision.collider.CompareTag("Ore"))
-        {
             return;
         }
 
