@@ -57,7 +57,7 @@ public class Ability_Manager
 
     public int GetUpgradeDamagePoint()
     {
-        return (Player_Manager.instance.statPoint_Manager.Damage.Value / damageGap) + 2;
+        return GetUpgradeDamagePoint(Player_Manager.instance.statPoint_Manager.Damage.Value);
     }
 
     /// <summary>
@@ -163,12 +163,12 @@ public class Ability_Manager
     }
 
     /// <summary>
-    /// Succeeds only when mana is strictly greater than the cost; otherwise mana is set to 0 and
-    /// false is returned.
+    /// Succeeds when mana covers the cost, as IsEnoughMana; otherwise mana is set to 0 and false is
+    /// returned.
     /// </summary>
     public bool SubMana(float mana)
     {
-        if (this.mana > mana)
+        if (this.mana >= mana)
         {
             this.mana -= mana;
             UpdateMPBar();

@@ -23,9 +23,9 @@ public class BGMManager : MonoBehaviour {
         else if(instance != this)
         {
             Destroy(this.gameObject);
+            return;
         }
 
-        // Destroy is deferred, so a duplicate still runs the rest of Awake before it goes.
         DontDestroyOnLoad(this.gameObject);
 
         myAudio = GetComponent<AudioSource>();

@@ -211,25 +211,42 @@ public class BladeController : CharacterController
 
             else
             {
-                // Turning off hides each gun and clears the ore it holds, and expects all three
-                // guns to be assigned.
+                // Turning off hides each assigned gun and clears the ore it holds.
                 if (Player_Manager.instance.skill_Manager.GetAttackSkill().GetSkillName().Equals("머신건블레이드"))
                 {
-                    gun.gameObject.SetActive(false);
-                    gun.ClearOre();
-                    gun1.gameObject.SetActive(false);
-                    gun1.ClearOre();
-                    gun2.gameObject.SetActive(false);
-                    gun2.ClearOre();
+                    if (gun != null)
+                    {
+                        gun.gameObject.SetActive(false);
+                        gun.ClearOre();
+                    }
+                    if (gun1 != null)
+                    {
+                        gun1.gameObject.SetActive(false);
+                        gun1.ClearOre();
+                    }
+                    if (gun2 != null)
+                    {
+                        gun2.gameObject.SetActive(false);
+                        gun2.ClearOre();
+                    }
                 }
                 else if (Player_Manager.instance.skill_Manager.GetAttackSkill().GetSkillName().Equals("각성 머신건블레이드"))
                 {
-                    gun.gameObject.SetActive(false);
-                    gun.ClearOre();
-                    gun1.gameObject.SetActive(false);
-                    gun1.ClearOre();
-                    gun2.gameObject.SetActive(false);
-                    gun2.ClearOre();
+                    if (gun != null)
+                    {
+                        gun.gameObject.SetActive(false);
+                        gun.ClearOre();
+                    }
+                    if (gun1 != null)
+                    {
+                        gun1.gameObject.SetActive(false);
+                        gun1.ClearOre();
+                    }
+                    if (gun2 != null)
+                    {
+                        gun2.gameObject.SetActive(false);
+                        gun2.ClearOre();
+                    }
                 }
             }
         }

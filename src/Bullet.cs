@@ -45,9 +45,10 @@ public class Bullet : MonoBehaviour
         JObject_Manager.instance.ReturnObject(gameObject);
         isReturned = true;
         rigidbodyBullet.velocity = Vector3.zero;
-        // The collided object must carry an OnHitable component for OnHit to be called.
+        // Only an object carrying an OnHitable component takes the damage.
         OnHitable hitable = collision.collider.GetComponent<OnHitable>();
-        hitable.OnHit(damage);
+        if (hitable != null)
+            hitable.OnHit(damage);
         HandleEffect(collision.transform);
     }
 
@@ -71,6 +72,7 @@ public class Bullet : MonoBehaviour
             JObject_Manager.instance.ReturnObject(effectObject.gameObject);
             JObject_Manager.instance.ReturnObject(gameObject);
             isReturned = false;
+            rigidbodyBullet.velocity = Vector3.zero;
         }
     }
 

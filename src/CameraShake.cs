@@ -35,9 +35,9 @@ public class CameraShake : MonoBehaviour
 				camTransform.localPosition = originalPos + Random.insideUnitSphere * shakeAmount;
 				shakeDuration -= Time.deltaTime * decreaseFactor;
 		}
-		// The shake ends when shakeAmount decays to 0, even with duration left; after that both
+		// The shake ends when shakeAmount decays to 0 or the duration runs out; after that both
 		// reset and the camera snaps back every frame.
-		if (shakeAmount > 0)	shakeAmount-= Time.deltaTime * decreaseFactor;
+		if (shakeAmount > 0 && shakeDuration > 0)	shakeAmount-= Time.deltaTime * decreaseFactor;
 		else
 		{
 			shakeAmount = 0f;

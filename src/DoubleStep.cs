@@ -32,9 +32,10 @@ public class DoubleStep : MonoBehaviour
 
         yield return new WaitForSeconds(0.1f);
 
-        // The collider is switched off and on between the slashes; collisions in either window
-        // deal damage.
+        // The collider is switched off for a frame between the slashes, so contacts end and
+        // collisions in either window deal damage.
         collider.enabled = false;
+        yield return null;
         collider.enabled = true;
 
         HandleEffectLeft();

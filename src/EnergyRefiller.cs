@@ -2,7 +2,7 @@ using System.Collections;
 using UnityEngine;
 
 /// <summary>
-/// Refills mana every 0.032 seconds for as long as the object is enabled.
+/// Refills mana every frame for as long as the object is enabled.
 /// </summary>
 public class EnergyRefiller : MonoBehaviour
 {
@@ -20,10 +20,10 @@ public class EnergyRefiller : MonoBehaviour
 
     private IEnumerator RefillEnergy()
     {
-        // Rate times tick length gives mana per second; with ManaRefill level 2 (6 per second) and
-        // useMana 0, each tick adds 0.192.
-        Player_Manager.instance.ability_Manager.AddMana((Player_Manager.instance.ability_Manager.GetManaRefill() - useMana) * 0.032f);
-        yield return new WaitForSeconds(0.032f);
+        // Rate times the frame's time gives mana per second at any frame rate; with ManaRefill
+        // level 2 (6 per second) and useMana 0, a 0.02 s frame adds 0.12.
+        Player_Manager.instance.ability_Manager.AddMana((Player_Manager.instance.ability_Manager.GetManaRefill() - useMana) * Time.deltaTime);
+        yield return null;
         StartCoroutine(RefillEnergy());
     }
 }

@@ -95,7 +95,7 @@ public class JObject_Manager : MonoBehaviour
 
         // RegistSampleObject uses Dictionary.Add, so a second call for the same name throws before
         // the pool grows.
-        RegistSampleObject(objectName);
+        RegistSampleObject(objectName, object_prefeb);
 
         CreateObjectPool(objectName, size);
     }

@@ -80,7 +80,7 @@ public class JResource_Layer : MonoBehaviour
         this.value = 0f;
 
         if (layer == 1)
-        { return 0; } // 충분하지 않다는 표식.
+        { NotifyObservers(); return 0; } // 충분하지 않다는 표식.
         
         else
         { 

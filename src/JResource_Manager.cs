@@ -4,8 +4,8 @@ using UnityEngine;
 public class JResource_Manager : MonoBehaviour
 {
     /// <summary>
-    /// Static, so entries outlive scene loads. Keyed by GameObject name, and Hashtable.Add throws
-    /// on a repeated name.
+    /// Static, so entries outlive scene loads. Keyed by GameObject name; a repeated name replaces
+    /// the older resource.
     /// </summary>
     static Hashtable resourceTable = new Hashtable();
 
@@ -13,7 +13,7 @@ public class JResource_Manager : MonoBehaviour
     { }
 
     static public void AddJResource(JResource jResource)
-    { resourceTable.Add(jResource.name, jResource); }
+    { resourceTable[jResource.name] = jResource; }
 
     /// <summary>
     /// Missing names log and return null.

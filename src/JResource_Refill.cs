@@ -54,8 +54,7 @@ public class JResource_Refill : JResource
 
     void Start()
     {
-        // Registers by GameObject name; a second registration of the same name throws in
-        // Hashtable.Add.
+        // Registers by GameObject name; a second registration of the same name replaces the first.
         JResource_Manager.AddJResource(this);
 
         value = maxValue;

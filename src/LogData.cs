@@ -16,7 +16,8 @@ public class LogData
     /// </summary>
     public LogData(int startHour, int startMin, int startSec, string data)
     {
-        spendTime = GetTime(System.DateTime.Now.Hour, System.DateTime.Now.Minute, System.DateTime.Now.Second) - GetTime(startHour, startMin, startSec);
+        System.DateTime now = System.DateTime.Now;
+        spendTime = GetTime(now.Hour, now.Minute, now.Second) - GetTime(startHour, startMin, startSec);
         this.data = data;
     }
 

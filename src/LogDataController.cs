@@ -29,9 +29,10 @@ public class LogDataController
     {
         if (first == false)
         {
-            startHour = System.DateTime.Now.Hour;
-            startMin = System.DateTime.Now.Minute;
-            startSec = System.DateTime.Now.Second;
+            System.DateTime now = System.DateTime.Now;
+            startHour = now.Hour;
+            startMin = now.Minute;
+            startSec = now.Second;
             first = true;
         }
 
@@ -45,12 +46,12 @@ public class LogDataController
     }
 
     /// <summary>
-    /// Appends in UTF-16 to a fixed path, then empties the list so the same entries are not written
-    /// twice.
+    /// Appends in UTF-16 to Data.txt under Application.persistentDataPath, then empties the list so
+    /// the same entries are not written twice.
     /// </summary>
     public static void SaveData()
     {
-        FileStream stream = new FileStream(@"C:\Users\player\Desktop\The Blade\Data.txt", FileMode.Append, FileAccess.Write);
+        FileStream stream = new FileStream(Path.Combine(Application.persistentDataPath, "Data.txt"), FileMode.Append, FileAccess.Write);
         StreamWriter wr = new StreamWriter(stream, System.Text.Encoding.Unicode);
 
         for (int i = 0; i < logDataList.Count; i++)

@@ -66,8 +66,8 @@ public class GolemController : MonsterController, JObserver
 
     /// <summary>
     /// These checks run in order on hp after damage. Death excludes the others through hit &gt; 0.
-    /// Stun needs damage of at least 50 and hp 251–500, and wide attack needs hp 101–250. Jump has
-    /// no type guard, so every hit at hp 1–100 restarts the jump sequence.
+    /// Stun needs damage of at least 50 and hp 251–500, and wide attack needs hp 101–250. Jump needs
+    /// hp 1–100 and starts only when no jump or its final attack is under way.
     /// </summary>
     public void OnHit(float damage)
     {
@@ -92,7 +92,7 @@ public class GolemController : MonsterController, JObserver
             golemState = new GolemStateAttackWide(this);
         }
         // 점프        
-        if (hit > 0 && hp.GetValue() <= 100 && hp.GetValue() > 0)
+        if (hit > 0 && hp.GetValue() <= 100 && hp.GetValue() > 0 && !(golemState is GolemStateJump) && !(golemState is GolemStateAttackFinal))
         {            
             golemState = new GolemStateJump(this);            
         }

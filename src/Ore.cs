@@ -108,6 +108,7 @@ public class Ore : OnHitable, JObserver
 
         if (!isHit)
         {
+            isHit = true;
             ui.SetActive(true);
             if (return_value > 0)
                 hp_Bar.gameObject.SetActive(true);
@@ -289,7 +290,8 @@ public class Ore : OnHitable, JObserver
     }
 
     /// <summary>
-    /// Returns the model and every drop of this ore still out (not yet picked up) to the pool.
+    /// Returns the model and every drop of this ore still out (not yet picked up) to the pool, and
+    /// forgets the drops.
     /// </summary>
     public void Reset()
     {
@@ -298,6 +300,7 @@ public class Ore : OnHitable, JObserver
         for (int i = 0; i < dropItemList.Count; ++i)
             if (dropItemList[i].activeSelf)
                 JObject_Manager.instance.ReturnObject(dropItemList[i]);
+        dropItemList.Clear();
     }
 
     /// <summary>

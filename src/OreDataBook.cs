@@ -3,8 +3,8 @@ using UnityEngine;
 
 /// <summary>
 /// Catalogue of ore specs, keyed by CodeBook_OreName strings. The table is static but only the
-/// instance constructor fills it, so one OreDataBook must be created before any GetOreSpec call,
-/// and only one.
+/// instance constructor fills it, so one OreDataBook must be created before any GetOreSpec call;
+/// a later one fills it anew.
 /// </summary>
 public class OreDataBook
 {
@@ -14,12 +14,13 @@ public class OreDataBook
     private static Dictionary<string, OreSpec> oreSpecBook = new Dictionary<string, OreSpec>();
 
     /// <summary>
-    /// Dictionary.Add throws ArgumentException on a duplicate key, so a second construction or a
-    /// repeated name fails here. Gold-paying kinds use the three-argument OreSpec. Gem-dropping
+    /// The table is emptied first, so a second construction refills it; a repeated name still
+    /// throws in Dictionary.Add. Gold-paying kinds use the three-argument OreSpec. Gem-dropping
     /// kinds use the four-argument form, which leaves gold at 0.
     /// </summary>
     public OreDataBook()
     {
+        oreSpecBook.Clear();
         // Values are hp, armor, gold. For example, stone has 20 hit points, no armor and pays 5
         // gold.
         oreSpecBook.Add(CodeBook_OreName.Stone_Stone, new OreSpec(20, 0, 5));
@@ -77,7 +78,7 @@ public class OreDataBook
         oreSpecBook.Add(CodeBook_OreName.Gem_Emerald, new OreSpec(1240000, 1900, 130000));
         oreSpecBook.Add(CodeBook_OreName.Gem_Sapphier, new OreSpec(1860000, 2100, 190000));
         oreSpecBook.Add(CodeBook_OreName.Gem_Ruby, new OreSpec(2790000, 2300, 802500));
-        oreSpecBook.Add(CodeBook_OreName.Gem_YellowSapphier, new OreSpec(4180000, 1340, 270000));
+        oreSpecBook.Add(CodeBook_OreName.Gem_YellowSapphier, new OreSpec(4180000, 2400, 270000));
         oreSpecBook.Add(CodeBook_OreName.Gem_Diamond, new OreSpec(6270000, 2500, 1800000));
         oreSpecBook.Add(CodeBook_OreName.Gem_PinkDiamond, new OreSpec(9400000, 2700, 400000));
         oreSpecBook.Add(CodeBook_OreName.Gem_DarkCristal, new OreSpec(14100000, 3000, 550000));

@@ -154,12 +154,13 @@ public class OreManager {
 	}
 
 	/// <summary>
-	/// Adds the name to the static mission list, which is shared by every instance and never
+	/// Adds the name once to the static mission list, which is shared by every instance and never
 	/// cleared here.
 	/// </summary>
 	private void RegisterOre (string oreName, string path) {
 		JObject_Manager.instance.RegisterPrefabPath (oreName, path);
-		oreListMission.Add (oreName);
+		if (!oreListMission.Contains (oreName))
+			oreListMission.Add (oreName);
 	}
 
 	private void RegisterOreGem (string oreName, string path) {

@@ -55,10 +55,11 @@ public class Phase_Manager : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Coroutines see the stop flag only on their next tick, so one more tick may run.
+	/// Stops the timer and drain at once, so a StartPhase that follows runs the only ones.
 	/// </summary>
 	public void StopPhase () {
 		this.stop = true;
+		StopAllCoroutines ();
 		ResetPhase ();
 	}
 
@@ -87,7 +88,6 @@ public class Phase_Manager : MonoBehaviour {
 		}
 
 		yield return new WaitForSeconds (1.0f);
-		// The stop check happens only on entry, so a stop during the wait still runs this tick.
 		if (leftSecond == 0) {
 			leftSecond = phaseTime;
 			PhaseUp ();
@@ -106,14 +106,14 @@ public class Phase_Manager : MonoBehaviour {
 	}
 
 	private IEnumerator DotDamage () {
-		// Drains damage times 0.016 about every 0.016 s, roughly `damage` mana per second. The
-		// drain happens before the stop check, so one final drain runs after stopping.
-		Player_Manager.instance.ability_Manager.SubMana (damage * 0.016f);
+		// Drains damage times the frame's time each frame, so `damage` mana per second at any
+		// frame rate.
+		Player_Manager.instance.ability_Manager.SubMana (damage * Time.deltaTime);
 		if (stop) {
 			StopCoroutine (DotDamage ());
 			yield break;
 		}
-		yield return new WaitForSeconds (0.016f);
+		yield return null;
 
 		StartCoroutine (DotDamage ());
 	}

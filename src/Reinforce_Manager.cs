@@ -10,9 +10,8 @@ public class Reinforce_Manager
         // 강화 성공 확률 구하기
         int random = Random.Range(1, 101);
 
-        // The roll is 1..100 and strictly less than the rate, so a rate of 50 wins on 1..49, 49
-        // percent.
-        if (random < item.GetUpgradeSuccessRate() && !item.NextLevelToString().Equals("MAX"))
+        // The roll is 1..100 and at most the rate, so a rate of 50 wins on 1..50, 50 percent.
+        if (random <= item.GetUpgradeSuccessRate() && !item.NextLevelToString().Equals("MAX"))
         {
             // 강화 성공
             return true;

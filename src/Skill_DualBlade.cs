@@ -80,7 +80,7 @@ public class Skill_DualBlade : NewSkill
 			{
 				//부족할 경우 충돌 기본 처리 이후에 버튼을 다시 누르도록 만듦
 				Player_Manager.instance.skill_Manager.DefaultCollision(collision);
-				// Spin is turned off for 0.15 seconds and then back on, whatever the button state.
+				// Spin is turned off for 0.15 seconds and then back on if the skill is still active.
 				StartCoroutine(StopSpin());
 			}
 		} else {
@@ -94,7 +94,7 @@ public class Skill_DualBlade : NewSkill
 		Btn_Attack.spin = false;
 		yield return new WaitForSeconds(0.15f);
 		
-		Btn_Attack.spin = true;
+		Btn_Attack.spin = activate;
 	}
 
 	public override void PressedActiveButton ()
@@ -122,6 +122,7 @@ public class Skill_DualBlade : NewSkill
 	public override void DeActivateSkill ()
 	{
 		activate = false;
+		Btn_Attack.spin = false;
 	}
 
 	public override void SkillLevelUP ()

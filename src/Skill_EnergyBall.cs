@@ -134,6 +134,7 @@ public class Skill_EnergyBall : NewSkill
 	public override void DeActivateSkill ()
 	{
 		activate = false;
+		Btn_Attack.spin = false;
 		EnergyRefiller.useMana = 0;
 		skillObject.ActiveSkill (activate);
 	}

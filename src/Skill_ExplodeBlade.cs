@@ -102,13 +102,13 @@ public class Skill_ExplodeBlade : NewSkill {
     }
 
     /// <summary>
-    /// Clears Btn_Attack.spin, then sets it true again after 0.15 s.
+    /// Clears Btn_Attack.spin, then sets it again after 0.15 s if the skill is still active.
     /// </summary>
     IEnumerator StopSpin()
     {
         Btn_Attack.spin = false;
         yield return new WaitForSeconds(0.15f);
-        Btn_Attack.spin = true;
+        Btn_Attack.spin = activate;
     }
 
     public override void PressedActiveButton()
@@ -151,6 +151,7 @@ public class Skill_ExplodeBlade : NewSkill {
     public override void DeActivateSkill()
     {
         activate = false;
+        Btn_Attack.spin = false;
     }
 
     public override void SkillLevelUP()

@@ -150,6 +150,7 @@ public class Skill_MachineGun : NewSkill
     public override void DeActivateSkill()
     {
         activate = false;
+        Btn_Attack.spin = false;
         EnergyRefiller.useMana = 0;
         skillObject1.ActiveSkill(activate);
         skillObject2.ActiveSkill(activate);

@@ -123,6 +123,7 @@ public class Skill_StormBlade : NewSkill
     public override void DeActivateSkill()
     {
         activate = false;
+        Btn_Attack.spin = false;
         EnergyRefiller.useMana = 0;
         // Deactivating hides the skill object's GameObject instead of calling ActiveSkill(false).
         skillObject.gameObject.SetActive(false);

@@ -19,7 +19,8 @@ public class TextCount : MonoBehaviour {
         count = (int)(animTime * 60f);
         if (value == 0) 
             return;
-        // Integer division drops the remainder: 250 over 120 steps adds 2 per step.
+        // Integer division: 250 over 120 steps adds 2 per step, and the last step adds the rest.
+        this.value = value;
         distance = value / count;
         StartCoroutine(StartCount());
     }
@@ -27,7 +28,7 @@ public class TextCount : MonoBehaviour {
     IEnumerator StartCount () {
         for (int i = 0; i < count; i++) {
             // Adds onto the total left by earlier calls.
-            valueNow += distance;
+            valueNow += (i == count - 1) ? value - distance * (count - 1) : distance;
             text.text = valueNow.ToString();
             yield return new WaitForSeconds(.016f);
         }

@@ -212,7 +212,8 @@ public class TreasureBox : OnHitable, JObserver {
 	}
 
 	/// <summary>
-	/// Returns the box and any dropped pieces still out (not yet picked up) to the pool.
+	/// Returns the box and any dropped pieces still out (not yet picked up) to the pool, and forgets
+	/// the pieces.
 	/// </summary>
 	public void Reset () {
 		hp.ResetValue ();
@@ -221,6 +222,7 @@ public class TreasureBox : OnHitable, JObserver {
 			if (dropItemList [i].activeSelf)
 				JObject_Manager.instance.ReturnObject (dropItemList [i]);
 		}
+		dropItemList.Clear ();
 	}
 
 	/// <summary>

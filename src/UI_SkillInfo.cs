@@ -107,6 +107,9 @@ public class UI_SkillInfo : MonoBehaviour
     private void GetSkill()
     {   
         SFXManager.instance.PlayUIClicked();
+        // Nothing to learn until a skill is shown.
+        if(info == null)
+            return;
         if(info.IsCanLevelUP())
         {
             Player_Manager.instance.skill_Manager.SetAttackSkill(info.GetSkillName());

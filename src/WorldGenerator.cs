@@ -152,7 +152,7 @@ public class WorldGenerator
 					}
 					for (int m = 0; m < list.Count; m++)
 					{
-						if (list[m] == num5)
+						if (list[m] == num5 - 1)
 						{
 							gameObject.GetComponent<AreaActivator>().PlusBoxCount();
 						}

@@ -157,8 +157,7 @@ public class AreaActivatorPotal : MonoBehaviour
             GameObject ore = null;
             if (boxCount != 0)
             {
-                // GetOre may be called once for each non-matching entry before a match; only the
-                // last object fetched is placed.
+                // A matching entry gives a box; GetOre is called only once no entry has matched.
                 for (int j = 0; j < boxPositionList.Count; ++j)
                 {
                     if (boxPositionList[j] == i)
@@ -166,7 +165,7 @@ public class AreaActivatorPotal : MonoBehaviour
                         ore = World_Manager.instance.worldGenerator.GetBox();
                         break;
                     }
-                    else
+                    else if (j == boxPositionList.Count - 1)
                     {
                         ore = World_Manager.instance.worldGenerator.GetOre();
                     }

@@ -186,6 +186,7 @@ namespace UnityEngine
             return Engine.StartCoroutine(this, (IEnumerator)m.Invoke(this, null));
         }
         public void StopCoroutine(IEnumerator routine) { foreach (var co in Engine.coroutines) if (co.owner == this && co.root == routine) co.done = true; }
+        public void StopAllCoroutines() { foreach (var co in Engine.coroutines) if (co.owner == this) co.done = true; }
 
         public static void print(object message) => Debug.Log(message);
     }

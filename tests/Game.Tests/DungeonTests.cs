@@ -185,6 +185,9 @@ public class DungeonTests
         Assert.IsType<GolemStateJump>(golem.golemState);
         Play.Run("wait 0.1");
         Assert.IsType<GolemStateAttackFinal>(golem.golemState);
+        GolemState final = golem.golemState;
+        golem.OnHit(10);
+        Assert.Same(final, golem.golemState);
 
         float mana = FullMana();
         Play.Run("goto Golem", "send Golem FinalAttack", "wait 0.1");

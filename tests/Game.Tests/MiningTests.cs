@@ -111,6 +111,16 @@ public class MiningTests
         Assert.Contains(map.Cast<Transform>().ToList().IndexOf(potal.parent), new[] { 0, 4, 20, 24 });
         // The centre area filled its slots with ores as the player stood in it.
         Assert.Equal(4, Object.FindObjectsOfType<Ore>().Count(o => o.gameObject.activeInHierarchy));
+
+        // The portal's area fetches one ore or box a slot, none left unplaced.
+        AreaActivatorPotal area = potal.parent.GetComponent<AreaActivatorPotal>();
+        area.PlusBoxCount();
+        area.PlusBoxCount();
+        Transform rented = GameObject.Find("RentalList").transform;
+        int idle = rented.Cast<Transform>().Count(t => !t.gameObject.activeSelf && t.GetComponent<OnHitable>() != null);
+        Player_Manager.instance.transform.position = potal.parent.position + new Vector3(6, 0, 6);
+        Play.Run("wait 0.1");
+        Assert.Equal(idle, rented.Cast<Transform>().Count(t => !t.gameObject.activeSelf && t.GetComponent<OnHitable>() != null));
     }
 
     [Fact]
@@ -186,12 +196,14 @@ public class MiningTests
     [Fact]
     public void PhaseModeTicksAndDrainsManaUntilGameOver()
     {
+        Player_Manager.instance.statPoint_Manager.ManaRefill.Value = 0;
         string screen = EnterMine("BtnPhase");
         Assert.Contains("Text_Phase: 페이즈 1", screen);
         Ability_Manager ability = Player_Manager.instance.ability_Manager;
         float mana = ability.GetMana();
         Assert.Contains("Text_PhaseTime: 0:29", Play.Run("wait 1.05", "screen"));
-        Assert.True(ability.GetMana() < mana);
+        // Phase 1 drains 1 mana a second.
+        Assert.InRange(mana - ability.GetMana(), 1f, 1.1f);
         Play.Run("click Die", "wait 0.2");
         mana = ability.GetMana();
         Play.Run("wait 1");

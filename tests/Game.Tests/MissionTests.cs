@@ -53,6 +53,10 @@ public class MissionTests
         Assert.Equal(1, MissionOf(ore, 2).Condition);
         Assert.Equal(6 * OreManager.GetOreList().Count, Missions.GetMissionList().Count);
         MissionOf(ore, 1).MissionComplete();
+        // A second ore manager, as after a reload, lists each ore once.
+        int ores = OreManager.GetOreList().Count;
+        new OreManager();
+        Assert.Equal(ores, OreManager.GetOreList().Count);
     }
 
     [Fact]

@@ -87,6 +87,11 @@ public class SkillTests : System.IDisposable
         Play.Run("wait 0.3");
         Assert.Equal(0, ore.hp.GetValue());
         Assert.True(Btn_Attack.spin);
+
+        // Switched off during that pause, the spin stays off.
+        P.transform.position = AnOre().transform.position;
+        Play.Run("wait 0", "click Btn_Attack", "wait 0.3");
+        Assert.False(Btn_Attack.spin);
     }
 
     [Fact]
@@ -124,6 +129,19 @@ public class SkillTests : System.IDisposable
     }
 
     [Fact]
+    public void MachineGunBulletThatMissesComesBackStill()
+    {
+        Play.ToTown();
+        Bullet bullet = JObject_Manager.instance.GetObject(CodeBook_SpinnerSkill.Bullet).GetComponent<Bullet>();
+        bullet.transform.position = new Vector3(0, 50, 0);
+        bullet.gameObject.SetActive(true);
+        bullet.FireBullet(CodeBook_Effect.Bullet, 1, 100);
+        Play.Run("wait 4.1");
+        Assert.False(bullet.gameObject.activeSelf);
+        Assert.Equal(0f, bullet.rigidbodyBullet.velocity.magnitude);
+    }
+
+    [Fact]
     public void ToggledSkillStaysOffWithTooLittleMana()
     {
         Assert.IsType<Skill_StormBlade>(LearnAndEnterMine(false, 6));
@@ -139,6 +157,7 @@ public class SkillTests : System.IDisposable
     {
         Assert.IsType<Skill_StormBlade>(LearnAndEnterMine(false, 6));
         Play.Run("click Btn_Attack", "wait 0.1", "click Die", "wait 0.1");
+        Assert.False(Btn_Attack.spin);
         Play.ToTown();
         Play.Run("click btnOpen_ChooseMine", "click Nomal_btnEnter", "wait 2");
         Assert.Equal(P.ability_Manager.GetMaxMana(), P.ability_Manager.GetMana());

@@ -128,7 +128,7 @@ public class StatTests : System.IDisposable
         ability.ResetMana();
         Assert.Equal("40/40", bar.text_Mana.text);
         Assert.True(ability.SubMana(30));
-        Assert.False(ability.SubMana(10));
+        Assert.False(ability.SubMana(15));
         Assert.Equal(0f, ability.GetMana());
 
         EnergyRefiller.useMana = 0;
@@ -182,6 +182,11 @@ public class StatTests : System.IDisposable
         Assert.Equal("7", text.text);
         resource.AddValue(3);
         Assert.Equal("10", text.text);
+        // A new resource under the same name, as after a reload, takes the old one's place.
+        Object.Destroy(resource.gameObject);
+        JResource again = Scenes.Make<JResource>("StatTests_Resource");
+        Assert.Equal("", Play.Errors("wait 0.1"));
+        Assert.Same(again, JResource_Manager.GetJResource("StatTests_Resource"));
         Assert.Matches("ShowFPS: [1-9][0-9]*\n", Play.Run("screen"));
     }
 }
