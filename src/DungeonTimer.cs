@@ -37,9 +37,9 @@ public class DungeonTimer : MonoBehaviour
 
 	private void ShowTime()
 	{
-		int num = leftTime / 60;
-		int num2 = leftTime % 60;
+		int minutes = leftTime / 60;
+		int seconds = leftTime % 60;
 		// 75 seconds shows as "1:15".
-		time.text = num + ":" + num2.ToString("00");
+		time.text = minutes + ":" + seconds.ToString("00");
 	}
 }

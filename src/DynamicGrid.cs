@@ -17,9 +17,9 @@ public class DynamicGrid : MonoBehaviour
 		grid = GetComponent<GridLayoutGroup>();
 		// The cell fills the inner width and keeps the origin aspect ratio. Width 500, padding
 		// 20+20 and ratio 0.5 give 460×230. originWidth must be non-zero.
-		float num = originHeight / originWidth;
-		float num2 = rect.rect.width - grid.padding.left - grid.padding.right;
-		grid.cellSize = new Vector2(num2, num2 * num);
+		float aspectRatio = originHeight / originWidth;
+		float cellWidth = rect.rect.width - grid.padding.left - grid.padding.right;
+		grid.cellSize = new Vector2(cellWidth, cellWidth * aspectRatio);
 	}
 
 	private void SetDynamicGridSize()

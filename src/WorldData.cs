@@ -120,7 +120,7 @@ public abstract class WorldData
 
     public int GetRandomAreaTier()
     {
-        return 9;
+        return (int)AreaTier.BOSS;
     }
 
     #endregion areaworld

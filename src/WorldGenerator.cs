@@ -38,36 +38,36 @@ public class WorldGenerator
 	public GameObject GetOre()
 	{
 		OreData oreData = oreManagr.GetOreData(worldData.GetRandomOreCode());
-		Ore component = JObject_Manager.instance.GetObject(oreData.OreModelType).GetComponent<Ore>();
-		component.SetOreData(oreData);
-		oreList.Add(component);
-		return component.gameObject;
+		Ore ore = JObject_Manager.instance.GetObject(oreData.OreModelType).GetComponent<Ore>();
+		ore.SetOreData(oreData);
+		oreList.Add(ore);
+		return ore.gameObject;
 	}
 
 	public GameObject GetBox()
 	{
-		TreasureBox component = JObject_Manager.instance.GetObject(CodeBook_OreName.TreasureBox).GetComponent<TreasureBox>();
-		component.SetBoxData();
-		boxList.Add(component);
-		return component.gameObject;
+		TreasureBox box = JObject_Manager.instance.GetObject(CodeBook_OreName.TreasureBox).GetComponent<TreasureBox>();
+		box.SetBoxData();
+		boxList.Add(box);
+		return box.gameObject;
 	}
 
 	public GameObject GetOre(string oreName, int floor)
 	{
 		OreData oreData = oreManagr.GetOreData(oreName);
-		Ore component = JObject_Manager.instance.GetObject(oreData.OreModelType).GetComponent<Ore>();
-		component.SetOreData(oreData, floor);
-		oreList.Add(component);
-		return component.gameObject;
+		Ore ore = JObject_Manager.instance.GetObject(oreData.OreModelType).GetComponent<Ore>();
+		ore.SetOreData(oreData, floor);
+		oreList.Add(ore);
+		return ore.gameObject;
 	}
 
 	public GameObject GetOre(string oreName)
 	{
 		OreData oreData = oreManagr.GetOreData(oreName);
-		Ore component = JObject_Manager.instance.GetObject(oreData.OreModelType).GetComponent<Ore>();
-		component.SetOreData(oreData);
-		oreList.Add(component);
-		return component.gameObject;
+		Ore ore = JObject_Manager.instance.GetObject(oreData.OreModelType).GetComponent<Ore>();
+		ore.SetOreData(oreData);
+		oreList.Add(ore);
+		return ore.gameObject;
 	}
 
 	public void SetWorldData(WorldData worldData)
@@ -94,45 +94,44 @@ public class WorldGenerator
 		{
 			bottom = GameObject.Find("Bottom");
 		}
-		bottom.SetActive(value: true);
-		int num = 5;
-		int num2 = 5;
-		List<int> positionPortalList = GetPositionPortalList(num, num2);
+		bottom.SetActive(true);
+		int sizeX = 5;
+		int sizeY = 5;
+		List<int> positionPortalList = GetPositionPortalList(sizeX, sizeY);
 		// The portal goes on a random corner. On the final floor no cell index equals -1, so no
 		// portal is placed.
-		int num3 = positionPortalList[Random.Range(0, positionPortalList.Count)];
+		int portalCell = positionPortalList[Random.Range(0, positionPortalList.Count)];
 		if (worldData.IsFinalFloor())
 		{
-			num3 = -1;
+			portalCell = -1;
 		}
-		int num4 = 0;
-		int num5 = 0;
-		List<int> list = new List<int>();
+		int cellIndex = 0;
+		int cellNumber = 0;
+		List<int> boxCells = new List<int>();
 		for (int i = 0; i < maxBoxCount; i++)
 		{
 			// The range is 0..24 because the int max is exclusive. The same cell index can be
 			// drawn twice.
-			int item = Random.Range(0, num * num2);
-			list.Add(item);
+			boxCells.Add(Random.Range(0, sizeX * sizeY));
 		}
-		for (int j = 0; j < num; j++)
+		for (int j = 0; j < sizeX; j++)
 		{
-			for (int k = 0; k < num2; k++)
+			for (int k = 0; k < sizeY; k++)
 			{
-				// This is incremented before the checks, so here num5 equals num4 + 1.
-				num5++;
+				// This is incremented before the checks, so here cellNumber equals cellIndex + 1.
+				cellNumber++;
 				// Cells sit 28.8 apart starting at -60: j = 0 gives -60 and j = 4 gives 55.2.
-				Vector3 position = new Vector3(-(12 * num) + 28.8f * (float)j, 0f, -(12 * num) + 28.8f * (float)k);
-				GameObject gameObject;
-				if (num3 != -1 && num4.Equals(num3))
+				Vector3 position = new Vector3(-(12 * sizeX) + 28.8f * j, 0f, -(12 * sizeX) + 28.8f * k);
+				GameObject area;
+				if (portalCell != -1 && cellIndex == portalCell)
 				{
-					gameObject = JObject_Manager.instance.GetObject(CodeBook_Area.AreaPotal);
-					potal = gameObject.GetComponent<AreaActivatorPotal>();
-					for (int l = 0; l < list.Count; l++)
+					area = JObject_Manager.instance.GetObject(CodeBook_Area.AreaPotal);
+					potal = area.GetComponent<AreaActivatorPotal>();
+					for (int l = 0; l < boxCells.Count; l++)
 					{
-						if (list[l] == num5 - 1)
+						if (boxCells[l] == cellNumber - 1)
 						{
-							gameObject.GetComponent<AreaActivatorPotal>().PlusBoxCount();
+							area.GetComponent<AreaActivatorPotal>().PlusBoxCount();
 						}
 					}
 				}
@@ -140,28 +139,28 @@ public class WorldGenerator
 				{
 					// The centre cell (2,2) always gets tier 0 and is never a portal, since
 					// portals only go on corners.
-					if (j == num / 2 && k == num2 / 2)
+					if (j == sizeX / 2 && k == sizeY / 2)
 					{
-						gameObject = areaManager.GetArea(0);
-						areaList.Add(gameObject);
+						area = areaManager.GetArea((int)AreaTier.Colosseum);
+						areaList.Add(area);
 					}
 					else
 					{
-						gameObject = areaManager.GetArea(worldData.GetRandomAreaTier());
-						areaList.Add(gameObject);
+						area = areaManager.GetArea(worldData.GetRandomAreaTier());
+						areaList.Add(area);
 					}
-					for (int m = 0; m < list.Count; m++)
+					for (int m = 0; m < boxCells.Count; m++)
 					{
-						if (list[m] == num5 - 1)
+						if (boxCells[m] == cellNumber - 1)
 						{
-							gameObject.GetComponent<AreaActivator>().PlusBoxCount();
+							area.GetComponent<AreaActivator>().PlusBoxCount();
 						}
 					}
 				}
-				gameObject.transform.parent = worldMap.transform;
-				gameObject.SetActive(value: true);
-				gameObject.transform.position = position;
-				num4++;
+				area.transform.parent = worldMap.transform;
+				area.SetActive(true);
+				area.transform.position = position;
+				cellIndex++;
 			}
 		}
 		// Positions are set in world space first. DestroyWorld resets this rotation, so turning
@@ -176,30 +175,26 @@ public class WorldGenerator
 	/// </summary>
 	public List<int> GetPositionPortalList(int sizeX, int sizeY)
 	{
-		int num = sizeX;
-		int num2 = sizeY;
-		List<int> result = new List<int>
+		return new List<int>
 		{
 			0,
-			num - 1,
-			(num - 1) * num2,
-			num * num2 - 1
+			sizeX - 1,
+			(sizeX - 1) * sizeY,
+			sizeX * sizeY - 1
 		};
-		return result;
 	}
 
 	public int GetBoxCount(int count)
 	{
 		// Returns 1..count; for example, count 3 gives 1, 2 or 3.
-		int num = Random.Range(0, count);
-		return num + 1;
+		return Random.Range(0, count) + 1;
 	}
 
 	public void DestroyWorld()
 	{
 		if (bottom != null)
 		{
-			bottom.SetActive(value: false);
+			bottom.SetActive(false);
 		}
 		if (potal != null)
 		{
@@ -212,7 +207,7 @@ public class WorldGenerator
 		{
 			// Only areas with an AreaActivator are reset and returned, but the list is cleared
 			// either way.
-			if ((bool)areaList[i].GetComponent<AreaActivator>())
+			if (areaList[i].GetComponent<AreaActivator>())
 			{
 				areaList[i].GetComponent<AreaActivator>().Reset();
 				JObject_Manager.instance.ReturnObject(areaList[i]);
