@@ -28,6 +28,6 @@ public class DropItem : MonoBehaviour
         Vector3 dir = Player_Manager.instance.transform.position - transform.position;
         dir.Normalize();
         // Moves 20 units per second straight at the player, in world space.
-        transform.Translate(dir * (float)20 * Time.deltaTime, Space.World);
+        transform.Translate(dir * 20f * Time.deltaTime, Space.World);
     }
 }

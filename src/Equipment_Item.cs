@@ -207,7 +207,7 @@ public abstract class Equipment_Item : Item
         for (int i = 0; i < size; i++){
             // The int form of Random.Range excludes its maximum, so this picks any valid index; an
             // empty type list with a nonzero size gives index 0 and throws.
-            string optionType = (string)itemExtraOptionTypeList[Random.Range(0, itemExtraOptionTypeList.Count)];
+            string optionType = itemExtraOptionTypeList[Random.Range(0, itemExtraOptionTypeList.Count)];
             itemExtraOptionList.Add(ExtraOption_Manager.GetOption(optionType, GetGrade()));
         } 
     }

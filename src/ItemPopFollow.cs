@@ -106,6 +106,6 @@ public class ItemPopFollow : MonoBehaviour
         Vector3 dir = playerPos - transform.position;
         dir.Normalize();
         // Moves 60 units per second, three times as fast as DropItem.
-        transform.Translate(dir * (float)60 * Time.deltaTime, Space.World);
+        transform.Translate(dir * 60f * Time.deltaTime, Space.World);
     }
 }
