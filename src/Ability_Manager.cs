@@ -199,8 +199,7 @@ public class Ability_Manager
             return;
         }
 
-        int _mana = (int)mana;
         mp_Bar.UpdateSlider(mana, GetMaxMana());
-        mp_Bar.UpdateText(_mana + "/" + GetMaxMana());
+        mp_Bar.UpdateText((int)mana + "/" + GetMaxMana());
     }
 }

@@ -115,8 +115,7 @@ public class BladeStorm : SkillObject
     private void HandleEffect(OnHitable collision)
     {
         Effect_Prefab effect = JObject_Manager.instance.GetObject(CodeBook_Effect.Spark).GetComponent<Effect_Prefab>();
-        Vector3 vector = collision.transform.position;
-        effect.gameObject.transform.position = vector;
+        effect.gameObject.transform.position = collision.transform.position;
         effect.ActiveEffect(1f, 1f);
     }
 

@@ -11,8 +11,7 @@ public class BtnSetIronMine : JBtnAction
     /// </summary>
     protected override void SetBtnAction() {
         SFXManager.instance.PlayUIClicked();
-        WorldData worldData= new BronzMineLevel1();
-        World_Manager.instance.worldGenerator.SetWorldData(worldData);
+        World_Manager.instance.worldGenerator.SetWorldData(new BronzMineLevel1());
         JEventHandler.HandleEvent("GoToMine");
     }
 

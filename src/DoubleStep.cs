@@ -95,8 +95,7 @@ public class DoubleStep : MonoBehaviour
     private void HandleEffectLeft()
     {
         Effect_Prefab effect = JObject_Manager.instance.GetObject(CodeBook_Effect.Slash_Left).GetComponent<Effect_Prefab>();
-        Vector3 vector = transform.position;
-        effect.gameObject.transform.position = vector;
+        effect.gameObject.transform.position = transform.position;
         // Parented to this object, so the left slash follows it and is deactivated with it when it
         // returns to the pool.
         effect.transform.SetParent(transform);

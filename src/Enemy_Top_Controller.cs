@@ -169,10 +169,8 @@ public class Enemy_Top_Controller : MonoBehaviour, JObserver
     }
     private void HandleEffect(Collision collision)
     {
-        JObject_Manager pFManager = JObject_Manager.instance;
-        Effect_Prefab prefab = pFManager.GetObject(CodeBook_Effect.Spark).GetComponent<Effect_Prefab>();
-        Vector3 collsionPoint = collision.contacts[0].point;
-        prefab.gameObject.transform.position = collsionPoint;
+        Effect_Prefab prefab = JObject_Manager.instance.GetObject(CodeBook_Effect.Spark).GetComponent<Effect_Prefab>();
+        prefab.gameObject.transform.position = collision.contacts[0].point;
         prefab.ActiveEffect(1f, 1f);
     }
     private IEnumerator Delay_MotionDash()
@@ -278,8 +276,6 @@ public class Enemy_Top_Controller : MonoBehaviour, JObserver
         {
             return;
         }
-        Ore ore;
-        ore = collision.collider.GetComponent<Ore>();
         // Base damage of 10, also passed as the knockback size.
         int damage = 10;
         Knock_Back(collision.transform, damage);

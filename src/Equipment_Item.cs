@@ -91,9 +91,8 @@ public abstract class Equipment_Item : Item
         if (!IsCanUpgrade()){
             return "MAX";
         }
-        List<ItemDefaultOption> nextList = itemDefaultOptionList;
-        for (int i = 0; i < nextList.Count; i++){
-            result += nextList[i].ToStringReinforce() + "\n";
+        for (int i = 0; i < itemDefaultOptionList.Count; i++){
+            result += itemDefaultOptionList[i].ToStringReinforce() + "\n";
         }
 
         for (int i = 0, size = GetSizeExtraOption(); i < size; i++)

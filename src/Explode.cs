@@ -40,8 +40,7 @@ public class Explode : MonoBehaviour
     private void HandleEffect(Collision collision)
     {
         Effect_Prefab effect = JObject_Manager.instance.GetObject(CodeBook_Effect.Boom).GetComponent<Effect_Prefab>();
-        Vector3 vector = collision.contacts[0].point;
-        effect.gameObject.transform.position = vector;
+        effect.gameObject.transform.position = collision.contacts[0].point;
 
         if(isE)
         { effect.ActiveEffect(2f, 1f); }

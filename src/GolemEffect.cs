@@ -86,11 +86,9 @@ public class GolemEffect : MonoBehaviour
 
     private void HandleEffect()
     {
-        JObject_Manager pFManager = JObject_Manager.instance;
-        Effect_Prefab prefab = pFManager.GetObject(CodeBook_Effect.Crash_Rock).GetComponent<Effect_Prefab>();
+        Effect_Prefab prefab = JObject_Manager.instance.GetObject(CodeBook_Effect.Crash_Rock).GetComponent<Effect_Prefab>();
         // Requires a "handeffect" child under rightHand.
-        Vector3 collsionPoint = golemController.rightHand.transform.Find("handeffect").transform.position;
-        prefab.transform.position = collsionPoint;
+        prefab.transform.position = golemController.rightHand.transform.Find("handeffect").transform.position;
         prefab.ActiveEffect(3f, 1f);
     }
 }

@@ -58,8 +58,7 @@ public class Level_Manager
     {
         // Level 1 needs 15, level 2 needs 15 + 1*(25+10) = 50, and level 3 needs 15 + 2*(25+15) =
         // 95.
-        int newNeedExp = 15 + (level - 1) * (25 + (level * 5));
-        return newNeedExp;
+        return 15 + (level - 1) * (25 + (level * 5));
     }
 
     public int GetLevel()

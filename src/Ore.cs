@@ -276,11 +276,8 @@ public class Ore : OnHitable, JObserver
 
     void HandleEffect()
     {
-        JObject_Manager jobject_manager = JObject_Manager.instance;
-
-        Effect_Prefab effect_Prefab = jobject_manager.GetObject(CodeBook_Effect.Crash_Rock).GetComponent<Effect_Prefab>();
-        Vector3 position = transform.position;
-        effect_Prefab.transform.position = position;
+        Effect_Prefab effect_Prefab = JObject_Manager.instance.GetObject(CodeBook_Effect.Crash_Rock).GetComponent<Effect_Prefab>();
+        effect_Prefab.transform.position = transform.position;
         effect_Prefab.ActiveEffect(1f, 1f);
     }
 

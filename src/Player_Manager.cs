@@ -359,8 +359,7 @@ public class Player_Manager : MonoBehaviour
     private void HandleEffect(Collision collision, string effectCode)
     {
         Effect_Prefab prefab = JObject_Manager.instance.GetObject(effectCode).GetComponent<Effect_Prefab>();
-        Vector3 collsionPoint = collision.contacts[0].point;
-        prefab.gameObject.transform.position = collsionPoint;
+        prefab.gameObject.transform.position = collision.contacts[0].point;
         prefab.ActiveEffect(1f, 1f);
     }
 

@@ -102,7 +102,6 @@ public class Result_Panel : MonoBehaviour {
 	public void GetDoubleResult () {
 		text_Double.text = "이미보상을\n받았습니다.";
 		StartCoroutine (ShowDoubleMoney ());
-		Result_Manager rm = World_Manager.instance.result_Manager;
 
 		LogDataController.AddLogData ("Show Ads Double\t" + 
 			Player_Manager.instance.statPoint_Manager.Damage.Value + "\t" +

@@ -103,13 +103,11 @@ public class Skill_EnergyBall_E : NewSkill
 	
 	void HandleEffect (Collision collision)
 	{
-		Effect_Prefab gameObject = JObject_Manager.instance.GetObject (CodeBook_Effect.Boom).GetComponent<Effect_Prefab> ();
+		Effect_Prefab effect = JObject_Manager.instance.GetObject (CodeBook_Effect.Boom).GetComponent<Effect_Prefab> ();
 		
-		Vector3 position = collision.contacts [0].point;
+		effect.gameObject.transform.position = collision.contacts [0].point;
 		
-		gameObject.gameObject.transform.position = position;
-		
-		gameObject.ActiveEffect (1, 1);
+		effect.ActiveEffect (1, 1);
 	}
 	
 	public override void isSetted ()

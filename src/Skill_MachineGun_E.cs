@@ -134,8 +134,7 @@ public class Skill_MachineGun_E : NewSkill
     private void HandleEffect(Collision collision)
     {
         Effect_Prefab effect = JObject_Manager.instance.GetObject(CodeBook_Effect.Boom).GetComponent<Effect_Prefab>();
-        Vector3 col = collision.contacts[0].point;
-        effect.gameObject.transform.position = col;
+        effect.gameObject.transform.position = collision.contacts[0].point;
         effect.ActiveEffect();
     }
 

@@ -53,8 +53,7 @@ public class Storm : MonoBehaviour // 바람 한번의 공격
     void HandleEffect(Collision collision)
     {
         Effect_Prefab effectPrefab = JObject_Manager.instance.GetObject(CodeBook_Effect.Spark).GetComponent<Effect_Prefab>();
-        Vector3 point = collision.contacts[0].point;
-        effectPrefab.gameObject.transform.position = point;
+        effectPrefab.gameObject.transform.position = collision.contacts[0].point;
         effectPrefab.ActiveEffect(1f, 1f);
     }
 }

@@ -62,8 +62,6 @@ public class TreasureBox : OnHitable, JObserver {
 		boxModel.transform.rotation = Quaternion.Euler (0, 45, 0);
 
 		boxModel.SetActive (true);
-
-		int playerDamage = Player_Manager.instance.statPoint_Manager.Damage.Value;
 	}
 
 	public void SetBoxData () {
@@ -74,9 +72,6 @@ public class TreasureBox : OnHitable, JObserver {
 		hp.SetJResource_Layer (1, 10, 0);
 
 		gainItemCode = CodeBook_DropItem.CoinGold;
-
-
-		int playerDamage = Player_Manager.instance.statPoint_Manager.Damage.Value;
 	}
 
 	public override bool OnHit (int damage) {
