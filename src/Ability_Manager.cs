@@ -140,9 +140,9 @@ public class Ability_Manager
     /// <summary>
     /// The argument is a percentage of max mana; only the upper bound is clamped.
     /// </summary>
-    public void AddManaPersent(float hp)
+    public void AddManaPersent(float percent)
     {
-        mana += GetMaxMana() * hp * 0.01f;
+        mana += GetMaxMana() * percent * 0.01f;
 
         if (mana > GetMaxMana())
         {

@@ -87,10 +87,10 @@ public class BladeStorm : SkillObject
                 // Damage is the stat times damageRate percent, e.g. 200 at 150 gives 300. It is
                 // recomputed per ore, so stat changes apply at once.
                 int damage = (int)(Player_Manager.instance.ability_Manager.GetStatDamage() * damageRate * 0.01f);
-                OnHitable temp = oreList[i];
+                OnHitable ore = oreList[i];
 
-                temp.OnHit(damage);
-                HandleEffect(temp);
+                ore.OnHit(damage);
+                HandleEffect(ore);
             }
         }
 
@@ -112,10 +112,10 @@ public class BladeStorm : SkillObject
         StartCoroutine(HitOre());
     }
 
-    private void HandleEffect(OnHitable collision)
+    private void HandleEffect(OnHitable ore)
     {
         Effect_Prefab effect = JObject_Manager.instance.GetObject(CodeBook_Effect.Spark).GetComponent<Effect_Prefab>();
-        effect.gameObject.transform.position = collision.transform.position;
+        effect.gameObject.transform.position = ore.transform.position;
         effect.ActiveEffect(1f, 1f);
     }
 

@@ -22,21 +22,21 @@ public class DungeonHunter_ServerData: MonoBehaviour {
         // resolution.
         if (screenWidth > 1280){
             // Width over height, for example 1920/1080 = 1.777, falls in the 16:9 band.
-            float screenSize = screenWidth / screenHeight;
-            if (screenSize > 1.7f && screenSize < 1.8f){
+            float aspectRatio = screenWidth / screenHeight;
+            if (aspectRatio > 1.7f && aspectRatio < 1.8f){
                 Debug.Log("16:9");
                 Screen.SetResolution(1280, 720, true);
             }
-            else if (screenSize > 1.59f && screenSize < 1.61f){
+            else if (aspectRatio > 1.59f && aspectRatio < 1.61f){
                 Debug.Log("16:10");
                 Screen.SetResolution(1280, 800, true);
             }
-            else if (screenSize == 2)
+            else if (aspectRatio == 2)
             {
                 Debug.Log("19:8");
                 Screen.SetResolution(1440, 720, true);
             }
-            else if (screenSize > 2f && screenSize < 2.1f){
+            else if (aspectRatio > 2f && aspectRatio < 2.1f){
                 Debug.Log("19.5:8");
                 Screen.SetResolution(1480, 720, true);
             }

@@ -12,7 +12,7 @@ public class Panel_EfficientController : MonoBehaviour
     public GameObject efficientSlotListParent;
     public SlotEfficient minningEfficient;
     private List<string> efficientList;
-    private Dictionary<string, SlotEfficient> slotMissionMap = new Dictionary<string, SlotEfficient>();
+    private Dictionary<string, SlotEfficient> slotEfficientMap = new Dictionary<string, SlotEfficient>();
 
     /// <summary>
     /// Slots are created once in Awake; the ore list is not read again later.
@@ -33,7 +33,7 @@ public class Panel_EfficientController : MonoBehaviour
         {
             // Every code in efficientList was added to the map in Awake, so the lookup finds a
             // slot.
-            slotMissionMap[efficientList[i]].UpdateSlot();
+            slotEfficientMap[efficientList[i]].UpdateSlot();
         }
     }
 
@@ -48,7 +48,7 @@ public class Panel_EfficientController : MonoBehaviour
             slot.SetOreName(efficientList[i]);
             // Slot order under the parent follows the order of efficientList.
             slot.transform.SetParent(efficientSlotListParent.transform);
-            slotMissionMap.Add(efficientList[i], slot);
+            slotEfficientMap.Add(efficientList[i], slot);
         }
     }
 }

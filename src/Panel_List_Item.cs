@@ -30,7 +30,7 @@ public class Panel_List_Item : MonoBehaviour
     /// Starts at 0, so the weapon tab is shown first.
     /// </summary>
     private int showType;
-    private List<Slot_Item> tmpSlotList = new List<Slot_Item>();
+    private List<Slot_Item> slotList = new List<Slot_Item>();
 
     // Start is called before the first frame update
     public void Start()
@@ -40,7 +40,7 @@ public class Panel_List_Item : MonoBehaviour
         btnAccessory.onClick.AddListener(() => ShowPendents());
         
 
-        // Slots must exist before the first filter pass, which only walks tmpSlotList.
+        // Slots must exist before the first filter pass, which only walks slotList.
         InitItemList();
         UpdateItemList();
 
@@ -51,30 +51,30 @@ public class Panel_List_Item : MonoBehaviour
     {
         // ShowItem runs first and may deactivate a null-item slot; the filter below then
         // reactivates it or throws on the null cast.
-        for (int i = 0; i < tmpSlotList.Count; i++)
+        for (int i = 0; i < slotList.Count; i++)
         {
-            tmpSlotList[i].ShowItem();
-            int type = ((Equipment_Item)tmpSlotList[i].GetItem()).GetItemType();
+            slotList[i].ShowItem();
+            int type = ((Equipment_Item)slotList[i].GetItem()).GetItemType();
             if (showType == ShowWeaponType)
             {
                 if (type == WeaponItemType)
                 {
-                    tmpSlotList[i].gameObject.SetActive(true);
+                    slotList[i].gameObject.SetActive(true);
                 }
                 else
                 {
-                    tmpSlotList[i].gameObject.SetActive(false);
+                    slotList[i].gameObject.SetActive(false);
                 }
             }
             else if (showType == ShowArmorType)
             {
                 if (type < WeaponItemType)
                 {
-                    tmpSlotList[i].gameObject.SetActive(true);
+                    slotList[i].gameObject.SetActive(true);
                 }
                 else
                 {
-                    tmpSlotList[i].gameObject.SetActive(false);
+                    slotList[i].gameObject.SetActive(false);
                 }
             }
             else
@@ -82,11 +82,11 @@ public class Panel_List_Item : MonoBehaviour
                 // Any tab value other than weapon or armour falls through to the accessory rule.
                 if (type > WeaponItemType)
                 {
-                    tmpSlotList[i].gameObject.SetActive(true);
+                    slotList[i].gameObject.SetActive(true);
                 }
                 else
                 {
-                    tmpSlotList[i].gameObject.SetActive(false);
+                    slotList[i].gameObject.SetActive(false);
                 }
             }
         }
@@ -98,12 +98,12 @@ public class Panel_List_Item : MonoBehaviour
 
         for (int i = 0; i < list.Count; i++)
         {
-            // Slots come from the pool and are kept in tmpSlotList so CloseUI can return them.
+            // Slots come from the pool and are kept in slotList so CloseUI can return them.
             Slot_Item tmpSlot = JObject_Manager.instance.GetObject("ItemSlot").GetComponent<Slot_Item>();
             tmpSlot.SetItem(list[i]);
             tmpSlot.transform.SetParent(itemSlotList.transform);
 
-            tmpSlotList.Add(tmpSlot);
+            slotList.Add(tmpSlot);
         }
     }
 
@@ -128,11 +128,11 @@ public class Panel_List_Item : MonoBehaviour
     private void CloseUI()
     {
         // Slots go back to the pool before the scene change, so they are not lost with this scene.
-        for (int i = 0; i < tmpSlotList.Count; i++)
+        for (int i = 0; i < slotList.Count; i++)
         {
-            JObject_Manager.instance.ReturnObject(tmpSlotList[i].gameObject);
+            JObject_Manager.instance.ReturnObject(slotList[i].gameObject);
         }
-        tmpSlotList.Clear();
+        slotList.Clear();
         SceneManager.LoadScene("UI_Town");
         // Runs after LoadScene is requested; the town background is re-shown from this scene.
         Town_Manager.instance.ShowBackground(true);

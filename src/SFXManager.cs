@@ -49,8 +49,8 @@ public class SFXManager : MonoBehaviour {
     private int playCountHit;
 
     private int playCountExplore;
-    private int playGun;
-    private int playStorm;
+    private int playCountGun;
+    private int playCountStorm;
 	// Use this for initialization
 	void Awake () {
 
@@ -67,7 +67,7 @@ public class SFXManager : MonoBehaviour {
 
         myAudio = GetComponent<AudioSource>();
         // Starts the loop that drains the counters.
-        StartCoroutine(SoundLimitCoinControll());
+        StartCoroutine(SoundLimitControll());
 	}
 
 
@@ -75,7 +75,7 @@ public class SFXManager : MonoBehaviour {
     /// Every 0.1 s each counter drops by one, or to zero once the source reports nothing playing.
     /// With limit 10, a burst of 10 plays is allowed, then about one more per 0.1 s.
     /// </summary>
-    IEnumerator SoundLimitCoinControll()
+    IEnumerator SoundLimitControll()
     {
 
         if(playCountCoin > 0)
@@ -108,22 +108,22 @@ public class SFXManager : MonoBehaviour {
                  playCountExplore = 0;
              }
          }
-         if (playGun > 0)
+         if (playCountGun > 0)
          {
-             playGun--;
+             playCountGun--;
 
              if (!myAudio.isPlaying)
              {
-                 playGun = 0;
+                 playCountGun = 0;
              }
          }
-         if (playStorm > 0)
+         if (playCountStorm > 0)
          {
-             playStorm--;
+             playCountStorm--;
 
              if (!myAudio.isPlaying)
              {
-                 playStorm = 0;
+                 playCountStorm = 0;
              }
          }
        
@@ -131,7 +131,7 @@ public class SFXManager : MonoBehaviour {
         yield return new WaitForSeconds(0.1f);
         // Starts a fresh copy after the wait instead of looping. The chain stops if the object is
         // disabled or destroyed.
-        StartCoroutine(SoundLimitCoinControll());
+        StartCoroutine(SoundLimitControll());
     }
 	
    public void PlayGetGold()
@@ -223,9 +223,9 @@ public class SFXManager : MonoBehaviour {
    }
    public void PlayGun()
    {
-       if (playGun < limit)
+       if (playCountGun < limit)
        {
-           playGun++;
+           playCountGun++;
            myAudio.PlayOneShot(gunSound);
        }
    }
@@ -240,9 +240,9 @@ public class SFXManager : MonoBehaviour {
 
    public void PlayStormBlade()
    {
-       if (playStorm < limit)
+       if (playCountStorm < limit)
        {
-           playStorm++;
+           playCountStorm++;
            myAudio.PlayOneShot(stormBlade);
        }
    }

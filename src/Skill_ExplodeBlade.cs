@@ -84,8 +84,8 @@ public class Skill_ExplodeBlade : NewSkill {
                 Player_Manager.instance.AttackCollision(collision, 100, 100, CodeBook_Effect.Spark, 1);
                 HandleEffect(collision);
                 // Assumes the collision has at least one contact point.
-                GameObject obj = JObject_Manager.instance.GetObject(CodeBook_SpinnerSkill.Explode, collision.contacts[0].point);
-                obj.gameObject.SetActive(true);
+                GameObject explosion = JObject_Manager.instance.GetObject(CodeBook_SpinnerSkill.Explode, collision.contacts[0].point);
+                explosion.SetActive(true);
             }
             else
             {

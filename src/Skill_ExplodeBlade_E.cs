@@ -89,8 +89,8 @@ public class Skill_ExplodeBlade_E : NewSkill {
                 Player_Manager.instance.ability_Manager.SubMana(GetUseEnergy());
                 Player_Manager.instance.AttackCollision(collision, 100, 100, CodeBook_Effect.Spark, 1);
                 HandleEffect(collision);
-                GameObject obj = JObject_Manager.instance.GetObject(CodeBook_SpinnerSkill.Explode_E, collision.contacts[0].point);
-                obj.gameObject.SetActive(true);
+                GameObject explosion = JObject_Manager.instance.GetObject(CodeBook_SpinnerSkill.Explode_E, collision.contacts[0].point);
+                explosion.SetActive(true);
             }
             else
             {

@@ -32,13 +32,13 @@ public class SlotEfficient : MonoBehaviour
             //전체
             UpdateSlider(effLevel, OreManager.oreListMission.Count*6);
             textName.text = "광물 채광 효율 Lv." + effLevel;
-            textOption.text = "광물 채광시 얻는 골드 " + shopNum(effRate) + "% 증가";          
+            textOption.text = "광물 채광시 얻는 골드 " + showNum(effRate) + "% 증가";          
         }
         else {
             // A single ore tops out at level 6.
             UpdateSlider(effLevel, 6);
             textName.text = oreName+" 채광 효율 Lv."+effLevel;
-            textOption.text = oreName +" 채광시 얻는 골드 "+ shopNum(effRate) + "% 증가";
+            textOption.text = oreName +" 채광시 얻는 골드 "+ showNum(effRate) + "% 증가";
         }
     }
 
@@ -53,7 +53,7 @@ public class SlotEfficient : MonoBehaviour
     /// <summary>
     /// "#,###" renders zero as an empty string, hence the explicit "0". 12345 becomes "12,345".
     /// </summary>
-    private string shopNum(int num) {
+    private string showNum(int num) {
         if (num==0) {
             return "0";
         }

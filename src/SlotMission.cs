@@ -65,7 +65,7 @@ public class SlotMission : MonoBehaviour
         }
         text_missionName.text = levelName;
         //조건
-        text_missionCondition.text = mission.oreName + "" + " "+shopNum(mission.ConditionNum)+" 개 캐기";
+        text_missionCondition.text = mission.oreName + "" + " "+showNum(mission.ConditionNum)+" 개 캐기";
         //보상
         text_Rewards.text = mission.oreName+" 채광효율 +" +mission.LevelUPPoint+"\n"
             +"광물 채광효율 +"+mission.MiningLevelUpPoint;
@@ -99,7 +99,7 @@ public class SlotMission : MonoBehaviour
     /// <summary>
     /// Unlike the efficiency slot, there is no zero case here, so zero formats as an empty string.
     /// </summary>
-    private string shopNum(int num) {
+    private string showNum(int num) {
         return string.Format("{0:#,###}", num);
     }
 }

@@ -108,10 +108,10 @@ public class Slot_GoldMine : MonoBehaviour
         }
     }
 
-    private void UpdateButtonText( bool price) {
-        imgCoin.SetActive(price);
-        textPrice.gameObject.SetActive(price);
-        if (price) {
+    private void UpdateButtonText( bool showPrice) {
+        imgCoin.SetActive(showPrice);
+        textPrice.gameObject.SetActive(showPrice);
+        if (showPrice) {
             textPrice.text = UIText.GetIsEnoughtMoney(GetEnterPrice());
             // The fee is checked against the current balance each redraw, so an unaffordable floor
             // cannot be entered.
@@ -125,7 +125,7 @@ public class Slot_GoldMine : MonoBehaviour
         else {
             btnEnter.interactable = true;
         }
-        textEnter.gameObject.SetActive(!price);
+        textEnter.gameObject.SetActive(!showPrice);
     }
 
     /// <summary>

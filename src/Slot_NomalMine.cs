@@ -91,10 +91,10 @@ public class Slot_NomalMine : MonoBehaviour
         }
     }
 
-    private void UpdateButtonText(bool price) {
-        imgCoin.SetActive(price);
-        textPrice.gameObject.SetActive(price);
-        if (price) {
+    private void UpdateButtonText(bool showPrice) {
+        imgCoin.SetActive(showPrice);
+        textPrice.gameObject.SetActive(showPrice);
+        if (showPrice) {
             textPrice.text =UIText.GetIsEnoughtMoney(GetEnterPrice());
             if (!Player_Manager.instance.account_Manager.IsEnoughMoney(GetEnterPrice())) {
                 btnEnter.interactable = false;
@@ -106,7 +106,7 @@ public class Slot_NomalMine : MonoBehaviour
         else {
             btnEnter.interactable = true;
         }
-        textEnter.gameObject.SetActive(!price);
+        textEnter.gameObject.SetActive(!showPrice);
     }
 
     /// <summary>

@@ -9,13 +9,13 @@ public class Spin : MonoBehaviour {
 
     void Update()
     {
-        int turboSpeed = 600;
+        int spinSpeed = 600;
         if (boost)
         {
-            turboSpeed = 3000;
+            spinSpeed = 3000;
         }
         // Degrees per second scaled by frame time: 600 at 0.02 s gives 12 degrees per frame.
-        transform.Rotate(0, turboSpeed * Time.deltaTime, 0);
+        transform.Rotate(0, spinSpeed * Time.deltaTime, 0);
         // Cleared after one use, so boost must be set again every frame to continue.
         boost = false;
     }

@@ -70,12 +70,12 @@ public class UI_SkillController : MonoBehaviour
         slotList.Clear();
         for(int i=0; i<skillList.Count; i++)
         {
-            Slot_Skill skill = Instantiate(slotSample).GetComponent<Slot_Skill>();
-            skill.SetSkillSlot(skillList[i]);
+            Slot_Skill slot = Instantiate(slotSample).GetComponent<Slot_Skill>();
+            slot.SetSkillSlot(skillList[i]);
             // Setting parent this way keeps the world position; SetParent with false would keep
             // the local layout instead.
-            skill.transform.parent = skillSlotListParent.transform;
-            slotList.Add(skill);
+            slot.transform.parent = skillSlotListParent.transform;
+            slotList.Add(slot);
             // The info panel ends on the last equipped skill in the list; if none is equipped it
             // keeps what it showed before.
             if(Player_Manager.instance.skill_Manager.IsSettedSkill(skillList[i].GetSkillName()))

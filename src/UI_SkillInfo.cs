@@ -19,7 +19,7 @@ public class UI_SkillInfo : MonoBehaviour
 
     private UI_SkillController skillController;
     private NewSkill info;
-    private string name;
+    private string skillName;
 
     public void SetController(UI_SkillController skillController)
     {
@@ -41,7 +41,7 @@ public class UI_SkillInfo : MonoBehaviour
     /// </summary>
     public void SetSkillInfo(string skillName)
     {
-        name = skillName;
+        this.skillName = skillName;
         info = Player_Manager.instance.skill_Manager.GetSkill(skillName);
         int level = info.GetSkillLevel();
         skillIcon.texture = info.GetSkillIcon();
@@ -115,7 +115,7 @@ public class UI_SkillInfo : MonoBehaviour
             Player_Manager.instance.skill_Manager.SetAttackSkill(info.GetSkillName());
             info.LevelUPSkill();
         }
-        SetSkillInfo(name);
+        SetSkillInfo(skillName);
         skillController.UpdateAllSlot();
 
     }

@@ -32,7 +32,7 @@ public class UpgradeStatHP : MonoBehaviour,JObserver
 		stat = Player_Manager.instance.statPoint_Manager.HP;//어느 스텟 통제의 객체인가
 
 		Player_Manager.instance.account_Manager.AttachObserver(this);
-		this.btnUpgrade.onClick.AddListener(UpgradeDamage);
+		this.btnUpgrade.onClick.AddListener(UpgradeHP);
 
 		stat.AttachObserver (this);
 
@@ -46,12 +46,12 @@ public class UpgradeStatHP : MonoBehaviour,JObserver
 		// Holding the button repeats the upgrade. At two seconds one upgrade fires and the timer
 		// is set back to 1.85, so further upgrades follow every 0.15 seconds.
 		if (btnPush.GetPushTime() >= 2f) {
-			UpgradeDamage();
+			UpgradeHP();
 			btnPush.SetPushTime(1.85f);
 		}
 	}
 
-	void UpgradeDamage()
+	void UpgradeHP()
 	{
 		if (Player_Manager.instance.statPoint_Manager.Damage.Value >= conditionLevel) {
 			stat.StatLevelUPGem ();

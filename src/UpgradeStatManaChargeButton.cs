@@ -30,7 +30,7 @@ public class UpgradeStatManaChargeButton : MonoBehaviour,JObserver
 		stat = Player_Manager.instance.statPoint_Manager.HP;//어느 스텟 통제의 객체인가
 		
 		Player_Manager.instance.account_Manager.AttachObserver(this);
-		this.btnUpgrade.onClick.AddListener(UpgradeDamage);
+		this.btnUpgrade.onClick.AddListener(UpgradeHP);
 		
 		stat.AttachObserver (this);
 
@@ -46,7 +46,7 @@ public class UpgradeStatManaChargeButton : MonoBehaviour,JObserver
 		UpdateUI ();
 	}
 	
-	void UpgradeDamage()
+	void UpgradeHP()
 	{
 		stat.StatLevelUPGem ();
 

@@ -32,7 +32,7 @@ public class UpgradeStatManaRefill : MonoBehaviour,JObserver
 		stat = Player_Manager.instance.statPoint_Manager.ManaRefill;//어느 스텟 통제의 객체인가
 		
 		Player_Manager.instance.account_Manager.AttachObserver(this);
-		this.btnUpgrade.onClick.AddListener(UpgradeDamage);
+		this.btnUpgrade.onClick.AddListener(UpgradeManaRefill);
 		
 		stat.AttachObserver (this);
 		
@@ -44,12 +44,12 @@ public class UpgradeStatManaRefill : MonoBehaviour,JObserver
 		// Holding repeats the upgrade every 0.15 seconds after the first two seconds, because the
 		// timer is reset to 1.85.
 		if (btnPush.GetPushTime() >= 2f) {
-			UpgradeDamage();
+			UpgradeManaRefill();
 			btnPush.SetPushTime(1.85f);
 		}
 	}
 
-	void UpgradeDamage()
+	void UpgradeManaRefill()
 	{
 		// The unlock level is checked again here because the hold-to-repeat path in Update calls
 		// this method directly.

@@ -31,7 +31,7 @@ public class UpgradeStatManaRefillChargeButton : MonoBehaviour, JObserver
 		stat = Player_Manager.instance.statPoint_Manager.ManaRefill;//어느 스텟 통제의 객체인가
 		
 		Player_Manager.instance.account_Manager.AttachObserver(this);
-		this.btnUpgrade.onClick.AddListener(UpgradeDamage);
+		this.btnUpgrade.onClick.AddListener(UpgradeManaRefill);
 		
 		stat.AttachObserver (this);
 		
@@ -47,7 +47,7 @@ public class UpgradeStatManaRefillChargeButton : MonoBehaviour, JObserver
 		UpdateUI ();
 	}
 	
-	void UpgradeDamage()
+	void UpgradeManaRefill()
 	{
 		stat.StatLevelUP ();
 

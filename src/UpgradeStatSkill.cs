@@ -29,7 +29,7 @@ public class UpgradeStatSkill : MonoBehaviour,JObserver
 		this.skill = Player_Manager.instance.skill_Manager.GetAttackSkill();
 		
 		Player_Manager.instance.account_Manager.AttachObserver(this);
-		this.btnUpgrade.onClick.AddListener(UpgradeDamage);
+		this.btnUpgrade.onClick.AddListener(UpgradeSkill);
 
 		UpdateUI ();
 	}
@@ -42,7 +42,7 @@ public class UpgradeStatSkill : MonoBehaviour,JObserver
 	/// <summary>
 	/// LevelUPSkill spends gems only when enough are held. The UI refreshes either way.
 	/// </summary>
-	void UpgradeDamage()
+	void UpgradeSkill()
 	{
 		skill.LevelUPSkill ();
 
