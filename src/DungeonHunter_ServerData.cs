@@ -12,8 +12,8 @@ public class DungeonHunter_ServerData: MonoBehaviour {
         SetData();
         CharacterDataController.instance.LoadData();
         Debug.Log("<<Server data loading complete!!!>>");
-        // -1 is Unity's SleepTimeout.NeverSleep, which keeps the screen from dimming during play.
-        Screen.sleepTimeout = -1;
+        // Keeps the screen from dimming during play.
+        Screen.sleepTimeout = SleepTimeout.NeverSleep;
         float screenWidth = Screen.width;
         float screenHeight = Screen.height;
 

@@ -95,7 +95,7 @@ public class Enemy_Top_Controller : MonoBehaviour, JObserver
         {
             account_Manager.AddMoney(num);
         }
-        else if (itemCode.Equals("SoulStone"))
+        else if (itemCode.Equals(CodeBook_DropItem.SoulStone))
         {
             account_Manager.AddSoulStone(num);
         }

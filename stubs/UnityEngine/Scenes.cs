@@ -1,4 +1,4 @@
-// Stand-in of the Unity engine: scenes, Application, Screen, Time, Input.
+// Stand-in of the Unity engine: scenes, Application, Screen, SleepTimeout, Time, Input.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -74,6 +74,11 @@ namespace UnityEngine
         public static float dpi { get; set; } = 320f;
         public static int sleepTimeout { get; set; } = -2;
         public static void SetResolution(int width, int height, bool fullscreen) { Screen.width = width; Screen.height = height; }
+    }
+
+    public static class SleepTimeout
+    {
+        public const int NeverSleep = -1;
     }
 
     public static class Time
