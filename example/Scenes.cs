@@ -50,8 +50,6 @@ public static partial class Scenes
             case "LavaMaze_Scene": LavaMaze_Scene(); break;
             case "UI_Stat": UI_Stat(); break;
             case "Dungeon": Dungeon(); break;
-            // Mine, Dungeon, UI_New_Shop, UI_Skill, UI_Stat, UI_Inventory, Multi (lobby) and
-            // LavaMaze_Scene: one method each, as they come in.
         }
     }
 

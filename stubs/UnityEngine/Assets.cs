@@ -1,4 +1,4 @@
-// Stand-in of the Unity engine: assets (Sprite, Texture, AudioClip, Material), AudioSource, Animator, ParticleSystem.
+// Stand-in of the Unity engine: assets (Sprite, Texture, AudioClip), AudioSource, Animator, ParticleSystem.
 using System;
 using System.Collections.Generic;
 

@@ -7,7 +7,7 @@ using Xunit;
 [Collection("Game")]
 public class MiningTests
 {
-    /// <summary>From the town into the normal mine's first floor, in normal mode.</summary>
+    /// <summary>From the town into the normal mine's first floor, in the given mode (normal by default).</summary>
     static string EnterMine(string mode = "BtnNomal")
     {
         Play.ToTown();
